@@ -1,0 +1,173 @@
+namespace DataFlowAnalyse
+{
+    using System;
+    using System.IO;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Reports a message in a blocking message box and appends it to a text log with a timestamp
+    /// and a level name.
+    /// </summary>
+    public class ErrorHandle
+    {
+        private string LogPath = "";
+        private Level level;
+
+        public string LPath
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.LogPath;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                this.LogPath = value;
+            }
+        }
+
+        public Level ErrLevel
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.level;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                this.level = value;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ErrorHandle()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ErrorHandle(string path)
+        {
+            this.LogPath = path;
+        }
+
+        public bool HandleError(string info)
+        {
+            return this.HandleError(info, this.level);
+        }
+
+        /// <summary>
+        /// Error and any unlisted level fall to the final branch and get the same Hand icon as
+        /// Excep. The box is modal, so the log line is written only after the user closes it.
+        /// Always returns true, whatever the log write returns.
+        /// </summary>
+        public bool HandleError(string info, Level lv)
+        {
+            MessageBoxIcon icon;
+            if (lv == Level.Info)
+            {
+                icon = MessageBoxIcon.Asterisk;
+            }
+            else if (lv == Level.Warning)
+            {
+                icon = MessageBoxIcon.Exclamation;
+            }
+            else if (lv == Level.Excep)
+            {
+                icon = MessageBoxIcon.Hand;
+            }
+            else
+            {
+                icon = MessageBoxIcon.Hand;
+            }
+            MessageBox.Show(info, this.GetLevelString(lv), MessageBoxButtons.OK, icon);
+            this.WriteLog(info, lv);
+            return true;
+        }
+
+        public string GetLevelString()
+        {
+            return this.GetLevelString(this.level);
+        }
+
+        public string GetLevelString(Level lv)
+        {
+            if (lv == Level.Info)
+            {
+                return "Info";
+            }
+            if (lv == Level.Warning)
+            {
+                return "Warning";
+            }
+            if (lv == Level.Error)
+            {
+                return "Error";
+            }
+            if (lv == Level.Excep)
+            {
+                return "Exception";
+            }
+            // Unlisted levels give an empty name, which leaves the box caption blank and the log
+            // line with two separators side by side.
+            return "";
+        }
+
+        public bool WriteLog(string info)
+        {
+            return this.WriteLog(info, this.level);
+        }
+
+		/// <summary>
+		/// Returns true when writing failed and false on success. Exceptions are caught and printed
+		/// to the console, never rethrown.
+		/// </summary>
+		public bool WriteLog(string info, Level lv)
+		{
+			bool flag = false;
+			try
+			{
+				// An unset or invalid path makes the file call throw; that lands in the catch
+				// below and gives a true result.
+				if (!File.Exists(LogPath))
+				{
+					using (StreamWriter writer = File.CreateText(this.LogPath))
+					{
+						// Line format is the timestamp, two spaces, the level name, two spaces,
+						// then the message.
+						info = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  " + GetLevelString(lv) + "  " + info;
+						writer.WriteLine(info);
+						writer.Flush();
+						writer.Close();
+					}
+				}
+				else
+				{
+					StreamWriter writer2 = File.AppendText(this.LogPath);
+					try
+					{
+						info = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  " + GetLevelString(lv) + "  " + info;
+						writer2.WriteLine(info);
+						writer2.Flush();
+						writer2.Close();
+					}
+					finally
+					{
+						if (writer2 != null)
+						{
+							((IDisposable)writer2).Dispose();
+						}
+					}
+				}
+			}
+			catch (Exception exception)
+			{
+				Console.WriteLine(exception.ToString());
+				flag = true;
+			}
+			return flag;
+		}
+	}
+}

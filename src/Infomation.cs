@@ -1,0 +1,13 @@
+namespace DataFlowAnalyse
+{
+   /// <summary>
+   /// Has no members.
+   /// </summary>
+   public  class Infomation
+    {
+        public Infomation() 
+        {
+        
+        }
+    }
+}
