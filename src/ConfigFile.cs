@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Management;
 using System.Security.Cryptography;
+using CommonClass;
 
 namespace DataFlowAnalyse
 {

@@ -4,7 +4,7 @@ namespace DataFlowAnalyse
 {
    public enum CaptionPlace
    {
-       Left = 0,
+       Bottom = 0,
        Right = 1,
        Top = 2
    }
@@ -82,7 +82,7 @@ namespace DataFlowAnalyse
 
    public enum Level
    {
-       Tips = 0,
+       Info = 0,
        Warning = 1,
        Error = 2,
        Excep = 3
@@ -122,7 +122,7 @@ namespace DataFlowAnalyse
 
    public enum TextPlace
    {
-       Up = 0,
+       Top = 0,
        Down = 1,
        Bosom = 2
    }

@@ -131,9 +131,9 @@ namespace DataFlowAnalyse
 			{
 				// An unset or invalid path makes the file call throw; that lands in the catch
 				// below and gives a true result.
-				if (!File.Exists(LogPath))
+				if (!System.IO.File.Exists(LogPath))
 				{
-					using (StreamWriter writer = File.CreateText(this.LogPath))
+					using (StreamWriter writer = System.IO.File.CreateText(this.LogPath))
 					{
 						// Line format is the timestamp, two spaces, the level name, two spaces,
 						// then the message.
@@ -145,7 +145,7 @@ namespace DataFlowAnalyse
 				}
 				else
 				{
-					StreamWriter writer2 = File.AppendText(this.LogPath);
+					StreamWriter writer2 = System.IO.File.AppendText(this.LogPath);
 					try
 					{
 						info = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  " + GetLevelString(lv) + "  " + info;

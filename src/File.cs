@@ -766,7 +766,7 @@ namespace DataFlowAnalyse
         }
         /// <summary>
         /// Returns -1 when the file does not exist and 0 otherwise. The encoding is chosen by
-        /// EncodingType.GetType before the text is read, and the raw text is also kept in
+        /// StaticMethod.GetEncoding before the text is read, and the raw text is also kept in
         /// m_orgdata.
         /// </summary>
         public int ReadOrgTxt(string filename)
@@ -779,7 +779,7 @@ namespace DataFlowAnalyse
             try
             {
                 // Exceptions from reading or parsing are only written to the console.
-                Encoding utf8 = EncodingType.GetType(filename);
+                Encoding utf8 = StaticMethod.GetEncoding(filename, Encoding.GetEncoding(cd.ENCODING));
                 System.IO.FileStream dataIn = System.IO.File.Open(filename, System.IO.FileMode.Open);
                 System.IO.StreamReader  myStreamReader = new System.IO.StreamReader(dataIn, utf8);
                 string all_data = myStreamReader.ReadToEnd();
