@@ -336,9 +336,9 @@ namespace DataFlowAnalyse
                 return;
             }
 
-            // The first value, not a difference, seeds both results.
-            Ymax = YValue[0];
-            Ymin = YValue[0];
+            // The first window's difference seeds both results.
+            Ymax = YValue[Math.Min(XValueInterval, YValue.Count - 1)] - YValue[0];
+            Ymin = Ymax;
 
             int number = 0;
 
