@@ -198,6 +198,7 @@ namespace DataFlowAnalyse
                 // Colours and names pair by index, five of each. setWidth measures the legend with
                 // g, so RightDistance is widened to fit it, replacing the 100 set above.
                 ddchart.SerIns.SeriText = strlist;
+                ddchart.SerIns.ResetHeight();
                 /*------------计算宽度--------------*/
                 ddchart.SerIns.setWidth(g);
                 /*------------改变右侧边距--------------*/
