@@ -987,7 +987,7 @@ namespace DataFlowAnalyse
         /// Exports m_listdata to sheet 1 through Excel Interop. An existing workbook is opened and
         /// the rows are added below its used range. For a new file, the user picks the name in a
         /// dialog and a header row is written. Returns -1 when there are no records, or when the
-        /// chosen name has no ':' (for example, when the dialog is cancelled).
+        /// chosen name is not a full path (for example, when the dialog is cancelled).
         /// </summary>
         public int WriteXls(string filename)
         {
@@ -1023,7 +1023,7 @@ namespace DataFlowAnalyse
                 sfd.FileName = filename;
                 sfd.ShowDialog();
                 strExcelFileName = sfd.FileName;
-                if (strExcelFileName.IndexOf(":") < 0)
+                if (!Path.IsPathRooted(strExcelFileName))
                 {
                     return -1;
                 }
@@ -1181,7 +1181,7 @@ namespace DataFlowAnalyse
                 return -1;
             }
             strExcelFileName = sfd.FileName;
-            if (strExcelFileName.IndexOf(":") < 0)
+            if (!Path.IsPathRooted(strExcelFileName))
             {
                 return -1;
             }
@@ -1253,7 +1253,7 @@ namespace DataFlowAnalyse
                     range.Value2 = strArray;
                     curRecord += PageSize;  //本次写入数据时，移过的记录个数，再进行下一次的写入
                 }
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
                 range = null;
             }
             catch (Exception e2)

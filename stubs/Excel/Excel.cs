@@ -1,6 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Excel: Excel is a host program that is not here. It holds
 // only what DataFlowAnalyse calls. A workbook keeps its cell values; Save and SaveCopyAs write the
-// used cells as tab-separated text, one row a line, and Workbooks.Open reads such a file back.
+// used cells as tab-separated text, one row a line (a cell holding a tab, a line break or a quote
+// is quoted as Excel's own tab-separated text does), and Workbooks.Open reads such a file back.
 // Formatting calls are accepted and change nothing.
 using System;
 using System.Collections.Generic;
@@ -21,7 +22,10 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly Workbooks workbooks = new Workbooks();
 
-        public bool Visible { get; set; }
+        public bool Visible
+        {
+            set { }
+        }
 
         public Workbooks Workbooks
         {
@@ -40,36 +44,30 @@ namespace Microsoft.Office.Interop.Excel
             return new Workbook(null);
         }
 
+        /// <summary>
+        /// Opens a file written by Save or SaveCopyAs; the other arguments are ignored.
+        /// </summary>
         public Workbook Open(string Filename, object UpdateLinks, object ReadOnly, object Format,
             object Password, object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin,
             object Delimiter, object Editable, object Notify, object Converter, object AddToMru,
             object Local, object CorruptLoad)
         {
             Workbook book = new Workbook(Path.GetFullPath(Filename));
-            Worksheet sheet = (Worksheet)book.Worksheets[1];
-            string[] lines = File.ReadAllLines(Filename, Encoding.UTF8);
-            for (int r = 0; r < lines.Length; r++)
-            {
-                string[] cells = lines[r].Split('\t');
-                for (int c = 0; c < cells.Length; c++)
-                {
-                    if (cells[c] != "")
-                    {
-                        sheet.SetValue(r + 1, c + 1, cells[c]);
-                    }
-                }
-            }
+            ((Worksheet)book.Worksheets[1]).ReadFrom(Filename);
             return book;
         }
     }
 
     public class Sheets
     {
-        private readonly List<Worksheet> sheets = new List<Worksheet> { new Worksheet() };
+        private readonly Worksheet sheet = new Worksheet();
 
+        /// <summary>
+        /// A workbook here has one sheet, number 1.
+        /// </summary>
         public object this[object Index]
         {
-            get { return sheets[Convert.ToInt32(Index) - 1]; }
+            get { return sheet; }
         }
     }
 
@@ -88,8 +86,14 @@ namespace Microsoft.Office.Interop.Excel
             get { return worksheets; }
         }
 
-        public bool Saved { get; set; }
+        public bool Saved
+        {
+            set { }
+        }
 
+        /// <summary>
+        /// Writes the workbook back to the file it was opened from.
+        /// </summary>
         public void Save()
         {
             SaveCopyAs(fullName);
@@ -112,6 +116,9 @@ namespace Microsoft.Office.Interop.Excel
             get { return new Range(this, 1, 1, 1048576, 16384); }
         }
 
+        /// <summary>
+        /// From A1 to the last row and column that hold a value; one cell in an empty sheet.
+        /// </summary>
         public Range UsedRange
         {
             get { return new Range(this, 1, 1, Math.Max(lastRow, 1), Math.Max(lastColumn, 1)); }
@@ -137,7 +144,7 @@ namespace Microsoft.Office.Interop.Excel
             string name = ((string)cell).ToUpperInvariant();
             int column = 0;
             int i = 0;
-            for (; i < name.Length && char.IsLetter(name[i]); i++)
+            for (; i < name.Length && name[i] >= 'A' && name[i] <= 'Z'; i++)
             {
                 column = column * 26 + (name[i] - 'A' + 1);
             }
@@ -145,16 +152,9 @@ namespace Microsoft.Office.Interop.Excel
             return new Range(this, row, column, row, column);
         }
 
-        internal object GetValue(int row, int column)
-        {
-            object value;
-            values.TryGetValue(Key(row, column), out value);
-            return value;
-        }
-
         internal void SetValue(int row, int column, object value)
         {
-            values[Key(row, column)] = value;
+            values[(long)row * 100000 + column] = value;
             lastRow = Math.Max(lastRow, row);
             lastColumn = Math.Max(lastColumn, column);
         }
@@ -166,20 +166,54 @@ namespace Microsoft.Office.Interop.Excel
             {
                 for (int c = 1; c <= lastColumn; c++)
                 {
-                    if (c > 1)
+                    object value;
+                    values.TryGetValue((long)r * 100000 + c, out value);
+                    string cell = Convert.ToString(value);
+                    if (cell.IndexOfAny(new char[] { '\t', '\r', '\n', '"' }) >= 0)
                     {
-                        text.Append('\t');
+                        cell = "\"" + cell.Replace("\"", "\"\"") + "\"";
                     }
-                    text.Append(Convert.ToString(GetValue(r, c)));
+                    text.Append(c > 1 ? "\t" : "").Append(cell);
                 }
                 text.Append("\r\n");
             }
             File.WriteAllText(filename, text.ToString(), Encoding.UTF8);
         }
 
-        private static long Key(int row, int column)
+        internal void ReadFrom(string filename)
         {
-            return (long)row * 100000 + column;
+            string text = File.ReadAllText(filename, Encoding.UTF8);
+            StringBuilder cell = new StringBuilder();
+            bool quoted = false;
+            int row = 1;
+            int column = 1;
+            for (int i = 0; i <= text.Length; i++)
+            {
+                char ch = i < text.Length ? text[i] : '\n';
+                if (quoted && ch == '"' && i + 1 < text.Length && text[i + 1] == '"')
+                {
+                    cell.Append('"');
+                    i++;
+                }
+                else if (ch == '"' && (quoted || cell.Length == 0))
+                {
+                    quoted = !quoted;
+                }
+                else if (!quoted && (ch == '\t' || ch == '\n'))
+                {
+                    if (cell.Length > 0)
+                    {
+                        SetValue(row, column, cell.ToString());
+                    }
+                    cell.Length = 0;
+                    column = ch == '\t' ? column + 1 : 1;
+                    row = ch == '\t' ? row : row + 1;
+                }
+                else if (quoted || ch != '\r')
+                {
+                    cell.Append(ch);
+                }
+            }
         }
     }
 
@@ -198,7 +232,6 @@ namespace Microsoft.Office.Interop.Excel
             Column = column;
             LastRow = lastRow;
             LastColumn = lastColumn;
-            Font = new Font();
         }
 
         /// <summary>
@@ -207,7 +240,12 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public object this[object RowIndex, object ColumnIndex]
         {
-            get { return new Range(sheet, Row + Convert.ToInt32(RowIndex) - 1, Column + Convert.ToInt32(ColumnIndex) - 1, Row + Convert.ToInt32(RowIndex) - 1, Column + Convert.ToInt32(ColumnIndex) - 1); }
+            get
+            {
+                int row = Row + Convert.ToInt32(RowIndex) - 1;
+                int column = Column + Convert.ToInt32(ColumnIndex) - 1;
+                return new Range(sheet, row, column, row, column);
+            }
             set { sheet.SetValue(Row + Convert.ToInt32(RowIndex) - 1, Column + Convert.ToInt32(ColumnIndex) - 1, value); }
         }
 
@@ -218,23 +256,18 @@ namespace Microsoft.Office.Interop.Excel
 
         public Range Rows
         {
-            get { return new Range(sheet, Row, 1, LastRow, 1); }
+            get { return new Range(sheet, Row, Column, LastRow, Column); }
         }
 
         /// <summary>
-        /// The first cell's value; set with an object[,] it fills the range from its first cell.
+        /// Set with an object[,], fills the range from its first cell with the part of the array
+        /// that fits.
         /// </summary>
         public object Value2
         {
-            get { return sheet.GetValue(Row, Column); }
             set
             {
-                object[,] array = value as object[,];
-                if (array == null)
-                {
-                    sheet.SetValue(Row, Column, value);
-                    return;
-                }
+                object[,] array = (object[,])value;
                 for (int r = 0; r < array.GetLength(0) && Row + r <= LastRow; r++)
                 {
                     for (int c = 0; c < array.GetLength(1) && Column + c <= LastColumn; c++)
@@ -245,11 +278,20 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        public Font Font { get; private set; }
+        public Font Font
+        {
+            get { return new Font(); }
+        }
 
-        public object HorizontalAlignment { get; set; }
+        public object HorizontalAlignment
+        {
+            set { }
+        }
 
-        public object VerticalAlignment { get; set; }
+        public object VerticalAlignment
+        {
+            set { }
+        }
 
         public Borders Borders
         {
@@ -264,9 +306,15 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Font
     {
-        public object ColorIndex { get; set; }
+        public object ColorIndex
+        {
+            set { }
+        }
 
-        public object Bold { get; set; }
+        public object Bold
+        {
+            set { }
+        }
     }
 
     public class Borders
@@ -279,10 +327,19 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Border
     {
-        public object ColorIndex { get; set; }
+        public object ColorIndex
+        {
+            set { }
+        }
 
-        public object LineStyle { get; set; }
+        public object LineStyle
+        {
+            set { }
+        }
 
-        public object Weight { get; set; }
+        public object Weight
+        {
+            set { }
+        }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Microsoft.Office.Interop.Word: Word is a host program that is not here. It holds
-// only what DataFlowAnalyse calls: an Application whose Documents.Open opens an existing file.
+// only what DataFlowAnalyse calls: an Application whose Documents.Open opens an existing file and
+// keeps it, and fails with FileNotFoundException for a missing one.
 using System.Collections.Generic;
 using System.IO;
 
@@ -7,7 +8,7 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface _Application
     {
-        bool Visible { get; set; }
+        bool Visible { set; }
         Documents Documents { get; }
     }
 
@@ -15,7 +16,10 @@ namespace Microsoft.Office.Interop.Word
     {
         private readonly Documents documents = new Documents();
 
-        public bool Visible { get; set; }
+        public bool Visible
+        {
+            set { }
+        }
 
         public Documents Documents
         {
