@@ -37,9 +37,9 @@ namespace DataFlowAnalyse
         //报表图像，PrintDocument 画它
         private Bitmap reportImage;
         /// <summary>
-        /// The DataDraw of the last report image, kept for a look at its table and footer.
+        /// The DataDraw last built, for the screen or for the report.
         /// </summary>
-        internal DataDraw reportDraw;
+        internal DataDraw draw;
         //曲线颜色
         private static readonly Color[] COLORS = { Color.Red, Color.Blue, Color.Green, Color.DarkOrange,
             Color.Purple, Color.Brown, Color.Magenta, Color.DarkCyan };
@@ -117,7 +117,7 @@ namespace DataFlowAnalyse
             newfile.Filename = path;
             if (newfile.ReadOrgTxt(path) != 0)
             {
-                err.HandleError(cd.GetSpecInfo("ID_007") + path, Level.Error);
+                err.HandleError(cd.GetSpecInfo("ID_001") + ": " + path, Level.Error);
                 return;
             }
             if (isUseFilter)
@@ -205,8 +205,7 @@ namespace DataFlowAnalyse
             tabControl1.SelectedTab = tabGraph;
             try
             {
-                DataDraw draw = BuildDraw(type, false);
-                if (draw != null)
+                if (BuildDraw(type, false))
                 {
                     pictureBox1.Image = draw.GetImage();
                     draw.FreeResource();
@@ -214,7 +213,7 @@ namespace DataFlowAnalyse
             }
             catch (Exception ex)
             {
-                err.HandleError(ex.Message, Level.Excep);
+                err.HandleError(cd.GetSpecInfo("ID_005") + ": " + ex.Message, Level.Excep);
             }
         }
 
@@ -228,29 +227,28 @@ namespace DataFlowAnalyse
             {
                 BasicPrintSet ps = new BasicPrintSet();
                 ps.strComname = cd.LNGID == "01" ? cd.COM_NAME_CHN : cd.COM_NAME_EN;
-                reportDraw = BuildDraw(chartType, true);
-                if (reportDraw == null)
+                if (!BuildDraw(chartType, true))
                 {
                     return null;
                 }
                 ps.strTestTime = file.IniBeginTime + " - " + file.IniEndTime;
                 ps.strReportTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 ps.strNote = cd.CHART_NOTE_DEFAULT;
-                reportDraw.IsDrwChart = ps.isDrawGraph;
-                reportDraw.IsDrawTable = ps.isDrawTable;
-                reportDraw.IsDrawPrintTail = ps.isDrawInfo;
-                reportDraw.PrtText.CompanyName = cd.CHART_PRT_CMPNAME + ps.strComname;
-                reportDraw.PrtText.Tester = cd.CHART_PRT_TESTER + ps.strTester;
-                reportDraw.PrtText.TestTime = cd.CHART_PRT_TESTTIME + ps.strTestTime;
-                reportDraw.PrtText.RptTime = cd.CHART_PRT_RPTTIME + ps.strReportTime;
-                reportDraw.PrtText.Note = cd.CHART_PRT_NOTE + ps.strNote;
+                draw.IsDrwChart = ps.isDrawGraph;
+                draw.IsDrawTable = ps.isDrawTable;
+                draw.IsDrawPrintTail = ps.isDrawInfo;
+                draw.PrtText.CompanyName = cd.CHART_PRT_CMPNAME + ps.strComname;
+                draw.PrtText.Tester = cd.CHART_PRT_TESTER + ps.strTester;
+                draw.PrtText.TestTime = cd.CHART_PRT_TESTTIME + ps.strTestTime;
+                draw.PrtText.RptTime = cd.CHART_PRT_RPTTIME + ps.strReportTime;
+                draw.PrtText.Note = cd.CHART_PRT_NOTE + ps.strNote;
                 // The table starts with the column titles; column 0 of the chart list is empty.
                 List<string> head = new List<string>();
                 for (int c = 1; c < listView2.Columns.Count; c++)
                 {
                     head.Add(listView2.Columns[c].Text);
                 }
-                reportDraw.TabChart.TableValue.Add(head);
+                draw.TabChart.TableValue.Add(head);
                 foreach (ListViewItem item in listView2.Items)
                 {
                     List<string> row = new List<string>();
@@ -258,16 +256,16 @@ namespace DataFlowAnalyse
                     {
                         row.Add(item.SubItems[c].Text);
                     }
-                    reportDraw.TabChart.TableValue.Add(row);
+                    draw.TabChart.TableValue.Add(row);
                 }
                 printDocument1.DefaultPageSettings.Landscape = ps.isLandScape;
-                Bitmap img = reportDraw.GetImage();
-                reportDraw.FreeResource();
+                Bitmap img = draw.GetImage();
+                draw.FreeResource();
                 return img;
             }
             catch (Exception ex)
             {
-                err.HandleError(ex.Message, Level.Excep);
+                err.HandleError(cd.GetSpecInfo("ID_005") + ": " + ex.Message, Level.Excep);
                 return null;
             }
         }
@@ -279,11 +277,11 @@ namespace DataFlowAnalyse
         {
             if (file == null)
             {
-                err.HandleError(cd.GetSpecInfo("ID_008"), Level.Warning);
+                err.HandleError(cd.GetSpecInfo("ID_007"), Level.Warning);
             }
             else if (file.WriteOrgTxt(path) != 0)
             {
-                err.HandleError(cd.GetSpecInfo("ID_010") + path, Level.Error);
+                err.HandleError(cd.GetSpecInfo("ID_002") + ": " + path, Level.Error);
             }
         }
 
@@ -294,11 +292,11 @@ namespace DataFlowAnalyse
         {
             if (file == null)
             {
-                err.HandleError(cd.GetSpecInfo("ID_008"), Level.Warning);
+                err.HandleError(cd.GetSpecInfo("ID_007"), Level.Warning);
             }
             else if (file.WriteTxt(path) != 0)
             {
-                err.HandleError(cd.GetSpecInfo("ID_010") + path, Level.Error);
+                err.HandleError(cd.GetSpecInfo("ID_003") + ": " + path, Level.Error);
             }
         }
 
@@ -313,7 +311,7 @@ namespace DataFlowAnalyse
             }
             catch (Exception ex)
             {
-                err.HandleError(ex.Message, Level.Excep);
+                err.HandleError(cd.GetSpecInfo("ID_002") + ": " + ex.Message, Level.Excep);
             }
         }
 
@@ -442,14 +440,14 @@ namespace DataFlowAnalyse
         /// <summary>
         /// Fills the chart list from the checked rows and sets up a DataDraw for a curve or tip
         /// chart of the shown numeric fields. For the report the image grows downwards by the
-        /// table and the footer. Returns null (after telling the user) when there is nothing to draw.
+        /// table and the footer. Returns false (after telling the user) when there is nothing to draw.
         /// </summary>
-        private DataDraw BuildDraw(ChartType type, bool report)
+        private bool BuildDraw(ChartType type, bool report)
         {
             if (file == null)
             {
-                err.HandleError(cd.GetSpecInfo("ID_008"), Level.Warning);
-                return null;
+                err.HandleError(cd.GetSpecInfo("ID_007"), Level.Warning);
+                return false;
             }
             ChartSetting setting = new ChartSetting();
             setting.ImgWidth = Math.Max(pictureBox1.Width, 400);
@@ -457,7 +455,6 @@ namespace DataFlowAnalyse
             setting.ImgUp = 40;
             setting.ImgDown = 40;
             setting.ImgLeft = 70;
-            setting.ImgRight = 160;
             setting.Title = type == ChartType.curve ? cd.MENU_GRAPH_CURVE : cd.MENU_GRAPH_TIP;
             List<string> keys = ShownKeys();
             setting.IsNumberX = !keys.Contains("DATA_TIME");
@@ -481,8 +478,8 @@ namespace DataFlowAnalyse
             }
             if (listView2.Items.Count < 2)
             {
-                err.HandleError(cd.GetSpecInfo("ID_009"), Level.Warning);
-                return null;
+                err.HandleError(cd.GetSpecInfo("ID_008"), Level.Warning);
+                return false;
             }
             //从图形数据表读 X 标签和各项的值
             int first = setting.IsNumberX ? 2 : 3;
@@ -505,6 +502,9 @@ namespace DataFlowAnalyse
                 if (type == ChartType.tip)
                 {
                     StaticMethod.GetYMax_MinValue(ref max, ref min, opt.YValue, cd.TIPMAXNUM);
+                    // Bars measure changes from 0, so the scale holds 0.
+                    max = Math.Max(max, 0);
+                    min = Math.Min(min, 0);
                 }
                 else
                 {
@@ -518,7 +518,23 @@ namespace DataFlowAnalyse
             float yinterval = StaticMethod.ComputeYInterval(setting.YMin, setting.YMax, YSPLIT);
             setting.YMin = StaticMethod.ComputeYmin(setting.YMin, setting.YMax, yinterval, YSPLIT);
 
-            DataDraw draw = new DataDraw();
+            //图例：颜色和名称，右边距容下图例
+            draw = new DataDraw();
+            for (int j = 0; j < setting.SelItems.Count; j++)
+            {
+                draw.SerIns.SeriColor.Add(setting.SelItems[j].DrawColor);
+                draw.SerIns.SeriText.Add(listView2.Columns[first + j].Text);
+            }
+            draw.SerIns.Type = type;
+            draw.SerIns.Pos = setting.Ins_Pos;
+            draw.SerIns.ResetHeight();
+            using (Bitmap bmp = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                draw.SerIns.setWidth(g);
+            }
+            setting.ImgRight = draw.SerIns.Width + draw.SerIns.INTERVAL * 4;
+
             ImageChart img = draw.ExportImage;
             img.ImgWidth = setting.ImgWidth;
             img.ImgHeight = setting.ImgHeight;
@@ -543,20 +559,18 @@ namespace DataFlowAnalyse
             img.IsNeedXLine = setting.IsShow_X_Line;
             img.IsNeedYFd = setting.IsShow_Y_Text;
             img.IsNeedYLine = setting.IsShow_Y_Line;
-            img.IsNumberX = setting.IsNumberX;
             img.YMinValue = setting.YMin;
             img.YInterval = yinterval;
             img.YSplitNum = YSPLIT;
-            // A tip is one group of TIPMAXNUM values; a curve has one point a value.
+            // X positions: one a value for curves, one a group of TIPMAXNUM values for tips,
+            // labelled with the number or time of the chart list (unchecked rows leave gaps).
             int step = type == ChartType.tip ? cd.TIPMAXNUM : 1;
-            int points = setting.XValue.Count;
-            img.XSplitNum = Math.Max(type == ChartType.tip ? (points + step - 1) / step : points - 1, 1);
-            float.TryParse(setting.XValue[0], out img.XMinValue);
-            img.XInterval = step;
-            for (int i = 0; i < points; i += step)
+            img.IsNumberX = false;
+            for (int i = 0; i < setting.XValue.Count; i += step)
             {
                 img.XStrFd.Add(setting.XValue[i]);
             }
+            img.XSplitNum = img.XStrFd.Count;
             int xlength = img.ImgWidth - img.LeftDistance - img.RightDistance;
             int ylength = img.ImgHeight - img.UpDistance - img.DownDistance;
             int larger = StaticMethod.GetLargerSize(img.YMaxValue);
@@ -587,7 +601,8 @@ namespace DataFlowAnalyse
                     draw.ListCurve.Add(curve);
                     series = curve;
                 }
-                series.Beginx = img.LeftDistance;
+                //数据区域从左边距加间隔开始
+                series.Beginx = img.LeftDistance + 10;
                 series.Beginy = img.ImgHeight - img.DownDistance;
                 series.XLength = xlength;
                 series.YLength = ylength;
@@ -604,21 +619,20 @@ namespace DataFlowAnalyse
                 series.DnValue = ud.dnvalue;
                 series.Drawupdnpen = new Pen(opt.DrawUpLineColor);
                 series.Drawupdnpen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-                series.LimitX = series.Beginx;
-                series.LimitToX = series.Beginx + xlength;
-                if (type == ChartType.tip && ((TipChart)series).LOCALTYPE == TIPTYPE.FROM_MIDDLE)
+                series.LimitX = img.LeftDistance;
+                series.LimitToX = img.LeftDistance + xlength;
+                if (type == ChartType.tip)
                 {
-                    // Changes both ways grow from the zero line.
-                    series.Beginy -= (int)series.GetRelativeHeight_P(0, larger);
+                    // The bars of a group stand side by side; changes both ways grow from the zero line.
+                    series.Beginx += j * series.Interval / setting.SelItems.Count;
+                    if (((TipChart)series).LOCALTYPE == TIPTYPE.FROM_MIDDLE)
+                    {
+                        series.Beginy -= (int)series.GetRelativeHeight_P(0, larger);
+                    }
                 }
-                draw.SerIns.SeriColor.Add(opt.DrawColor);
-                draw.SerIns.SeriText.Add(listView2.Columns[first + j].Text);
             }
-            draw.SerIns.Type = type;
-            draw.SerIns.Pos = setting.Ins_Pos;
-            draw.SerIns.ResetHeight();
             draw.IsDrawSerins = setting.IsShow_Ins;
-            return draw;
+            return true;
         }
         #endregion
 
@@ -670,7 +684,7 @@ namespace DataFlowAnalyse
                 }
                 catch (Exception ex)
                 {
-                    err.HandleError(ex.Message, Level.Excep);
+                    err.HandleError(cd.GetSpecInfo("ID_004") + ": " + ex.Message, Level.Excep);
                 }
             }
         }
@@ -707,7 +721,7 @@ namespace DataFlowAnalyse
             {
                 if (file == null)
                 {
-                    err.HandleError(cd.GetSpecInfo("ID_008"), Level.Warning);
+                    err.HandleError(cd.GetSpecInfo("ID_007"), Level.Warning);
                 }
                 else if (sender == menuDataExportWps)
                 {
@@ -720,7 +734,7 @@ namespace DataFlowAnalyse
             }
             catch (Exception ex)
             {
-                err.HandleError(ex.Message, Level.Excep);
+                err.HandleError(cd.GetSpecInfo("ID_003") + ": " + ex.Message, Level.Excep);
             }
         }
 
@@ -755,7 +769,7 @@ namespace DataFlowAnalyse
         {
             if (pictureBox1.Image == null)
             {
-                err.HandleError(cd.GetSpecInfo("ID_011"), Level.Warning);
+                err.HandleError(cd.GetSpecInfo("ID_009"), Level.Warning);
                 return;
             }
             using (SaveFileDialog dlg = new SaveFileDialog())
@@ -778,7 +792,7 @@ namespace DataFlowAnalyse
             }
             catch (Exception ex)
             {
-                err.HandleError(ex.Message, Level.Excep);
+                err.HandleError(cd.GetSpecInfo("ID_001") + ": " + ex.Message, Level.Excep);
             }
         }
 

@@ -109,14 +109,14 @@ namespace DataFlowAnalyse.Tests
             Bitmap img = (Bitmap)form.pictureBox1.Image;
             // FLOW, the fourth numeric field, is drawn dark orange inside the plot (left of the legend).
             int orange = Color.DarkOrange.ToArgb();
-            Assert.True(Has(img, c => c.ToArgb() == orange, 0, img.Height, img.Width - 160));
+            Assert.True(Has(img, c => c.ToArgb() == orange, 0, img.Height, img.Width - form.draw.ExportImage.RightDistance));
         }
 
         [Fact]
         public void ReportImageHoldsTableAndFooter()
         {
             Bitmap img = form.GetReportImage();
-            DataDraw draw = form.reportDraw;
+            DataDraw draw = form.draw;
             // Column titles, units row, six records.
             Assert.Equal(8, draw.TabChart.TableValue.Count);
             Assert.Equal(form.cd.CHART_PRT_NOTE + form.cd.CHART_NOTE_DEFAULT, draw.PrtText.Note);
