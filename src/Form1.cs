@@ -175,9 +175,10 @@ namespace DataFlowAnalyse
                     list = file.FilterData((int)numInterval.Value, (ConditionType)cmbUnit.SelectedIndex,
                         DateTime.MinValue, DateTime.MaxValue, list) ?? new List<Data>();
                 }
+                // Mono lays out the column headers only of a list on the shown page.
+                tabControl1.SelectedTab = tabData;
                 FillList(list);
                 ShowStatus(list);
-                tabControl1.SelectedTab = tabData;
             }
             catch (Exception ex)
             {
@@ -237,11 +238,11 @@ namespace DataFlowAnalyse
                 draw.IsDrwChart = ps.isDrawGraph;
                 draw.IsDrawTable = ps.isDrawTable;
                 draw.IsDrawPrintTail = ps.isDrawInfo;
-                draw.PrtText.CompanyName = cd.CHART_PRT_CMPNAME + ps.strComname;
-                draw.PrtText.Tester = cd.CHART_PRT_TESTER + ps.strTester;
-                draw.PrtText.TestTime = cd.CHART_PRT_TESTTIME + ps.strTestTime;
-                draw.PrtText.RptTime = cd.CHART_PRT_RPTTIME + ps.strReportTime;
-                draw.PrtText.Note = cd.CHART_PRT_NOTE + ps.strNote;
+                draw.PrtText.CompanyName = cd.CHART_PRT_CMPNAME + ": " + ps.strComname;
+                draw.PrtText.Tester = cd.CHART_PRT_TESTER + ": " + ps.strTester;
+                draw.PrtText.TestTime = cd.CHART_PRT_TESTTIME + ": " + ps.strTestTime;
+                draw.PrtText.RptTime = cd.CHART_PRT_RPTTIME + ": " + ps.strReportTime;
+                draw.PrtText.Note = cd.CHART_PRT_NOTE + ": " + ps.strNote;
                 // The table starts with the column titles; column 0 of the chart list is empty.
                 List<string> head = new List<string>();
                 for (int c = 1; c < listView2.Columns.Count; c++)
@@ -249,6 +250,9 @@ namespace DataFlowAnalyse
                     head.Add(listView2.Columns[c].Text);
                 }
                 draw.TabChart.TableValue.Add(head);
+                // The value columns share the width the number and time columns leave.
+                draw.TabChart.FixedWidth = Math.Max(draw.TabChart.FixedWidth, (draw.ExportImage.ImgWidth - draw.ExportImage.LeftDistance
+                    - draw.TabChart.FirstColWidth - draw.TabChart.TimeColWidth) / Math.Max(head.Count - 2, 1));
                 foreach (ListViewItem item in listView2.Items)
                 {
                     List<string> row = new List<string>();
@@ -429,10 +433,10 @@ namespace DataFlowAnalyse
             lblTime.Text += " " + StaticMethod.SecondsToOther(StaticMethod.TimeSub(DateTime.Parse(file.IniBeginTime), DateTime.Parse(file.IniEndTime)));
             lblAverFlow.Text += " " + file.Ave_FLOW;
             lblAverEfr.Text += " " + file.Ave_EFR;
-            lblMax.Text += " " + cd.DATA_FLOW + " " + file.Max_FLOW + " (" + cd.MAIN_SHOW_APPEAR_TIME + ": " + file.Max_FLOW_time + "), "
-                + cd.DATA_EFR + " " + file.Max_EFR + " (" + cd.MAIN_SHOW_APPEAR_TIME + ": " + file.Max_EFR_time + ")";
-            lblMin.Text += " " + cd.DATA_FLOW + " " + file.Min_FLOW + " (" + cd.MAIN_SHOW_APPEAR_TIME + ": " + file.Min_FLOW_time + "), "
-                + cd.DATA_EFR + " " + file.Min_EFR + " (" + cd.MAIN_SHOW_APPEAR_TIME + ": " + file.Min_EFR_time + ")";
+            lblMax.Text += " " + cd.DATA_FLOW + " " + file.Max_FLOW + " (" + cd.MAIN_SHOW_APPEAR_TIME + " " + file.Max_FLOW_time + "), "
+                + cd.DATA_EFR + " " + file.Max_EFR + " (" + cd.MAIN_SHOW_APPEAR_TIME + " " + file.Max_EFR_time + ")";
+            lblMin.Text += " " + cd.DATA_FLOW + " " + file.Min_FLOW + " (" + cd.MAIN_SHOW_APPEAR_TIME + " " + file.Min_FLOW_time + "), "
+                + cd.DATA_EFR + " " + file.Min_EFR + " (" + cd.MAIN_SHOW_APPEAR_TIME + " " + file.Min_EFR_time + ")";
         }
         #endregion
 
@@ -465,8 +469,9 @@ namespace DataFlowAnalyse
                     ItemOption opt = new ItemOption();
                     opt.ItemName = key;
                     opt.DrawColor = COLORS[setting.SelItems.Count % COLORS.Length];
-                    opt.IsDrawUpLine = ud.upvalue != 0;
-                    opt.IsDrawDnLine = ud.upvalue != 0;
+                    // Limits bound values, not the changes a tip shows.
+                    opt.IsDrawUpLine = ud.upvalue != 0 && type == ChartType.curve;
+                    opt.IsDrawDnLine = opt.IsDrawUpLine;
                     setting.SelItems.Add(opt);
                 }
             }
@@ -475,6 +480,10 @@ namespace DataFlowAnalyse
             if (setting.SelItems.Count > 0)
             {
                 StaticMethod.copyData(listView1, ref chart, setting, cd);
+            }
+            if (!setting.IsNumberX && listView2.Columns.Count > 2)
+            {
+                listView2.Columns[2].Width = 140;
             }
             if (listView2.Items.Count < 2)
             {
@@ -1090,6 +1099,7 @@ namespace DataFlowAnalyse
             this.lblAverEfr,
             this.lblMax,
             this.lblMin});
+            this.statusStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.statusStrip1.Location = new System.Drawing.Point(0, 678);
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new System.Drawing.Size(1000, 22);
@@ -1104,6 +1114,7 @@ namespace DataFlowAnalyse
             // printDocument1, printPreviewDialog1, printDialog1: 报表
             // 
             this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+            this.printPreviewDialog1.ClientSize = new System.Drawing.Size(800, 600);
             this.printPreviewDialog1.Document = this.printDocument1;
             this.printPreviewDialog1.Name = "printPreviewDialog1";
             this.printDialog1.Document = this.printDocument1;

@@ -9,7 +9,7 @@ namespace DataFlowAnalyse.Tests
     /// <summary>
     /// The main window's jobs, called as its menu handlers call them after their dialogs.
     /// </summary>
-    [Collection("Config folder")]
+    [Collection("Config files")]
     public class Form1Tests : IDisposable
     {
         private readonly string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
@@ -119,7 +119,7 @@ namespace DataFlowAnalyse.Tests
             DataDraw draw = form.draw;
             // Column titles, units row, six records.
             Assert.Equal(8, draw.TabChart.TableValue.Count);
-            Assert.Equal(form.cd.CHART_PRT_NOTE + form.cd.CHART_NOTE_DEFAULT, draw.PrtText.Note);
+            Assert.Equal(form.cd.CHART_PRT_NOTE + ": " + form.cd.CHART_NOTE_DEFAULT, draw.PrtText.Note);
             Func<Color, bool> ink = c => c.A > 0 && c.ToArgb() != Color.White.ToArgb();
             Assert.True(Has(img, ink, draw.ExportImage.LASTPOINT.Y, draw.TabChart.LASTPOINT.Y - draw.TabChart.FixedHeight, img.Width));
             Assert.True(Has(img, ink, draw.TabChart.LASTPOINT.Y, img.Height, img.Width));
