@@ -55,11 +55,14 @@ static const char *trim_end(const char *b, const char *e)
     return e;
 }
 
-/* True when [b,e) equals name, ignoring ASCII case. */
+/* True when [b,e) equals name, ignoring ASCII case and the spaces around name. */
 static int same_name(const char *b, const char *e, const char *name)
 {
     size_t n = (size_t)(e - b);
-    return strlen(name) == n && strncasecmp(b, name, n) == 0;
+    const char *name_end = name + strlen(name);
+    name = skip_space(name, name_end);
+    name_end = trim_end(name, name_end);
+    return (size_t)(name_end - name) == n && strncasecmp(b, name, n) == 0;
 }
 
 /* One parsed line of an INI file: a section header, a key line, or anything else. */
