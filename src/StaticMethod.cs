@@ -603,7 +603,10 @@ namespace DataFlowAnalyse
             ListViewItem dataItem = new ListViewItem();
             dataItem.UseItemStyleForSubItems = false;
             dataItem.SubItems.Add("");
-            dataItem.SubItems.Add("");
+            if (!charses.IsNumberX)
+            {
+                dataItem.SubItems.Add("");
+            }
 
             for (int i = 0; i < charses.SelItems.Count; i++)
             {

@@ -113,6 +113,22 @@ namespace DataFlowAnalyse.Tests
         }
 
         [Fact]
+        public void ChartWithoutTimeColumnKeepsUnitsUnderTheirValues()
+        {
+            ShowSet set = new ShowSet(form.cd, 6);
+            set.SetResult = new List<ITEM> { new ITEM { name = "DATA_FLOW", isSel = true } };
+            set.TimeInvalid = true;
+            set.NofEnd = 5;
+            form.ApplyShowSet(set);
+            set.Dispose();
+            form.DrawChart(ChartType.curve);
+            // Number column, then FLOW: its unit stands above its values.
+            Assert.Equal(3, form.listView2.Columns.Count);
+            Assert.Equal("m3/h", form.listView2.Items[0].SubItems[2].Text);
+            Assert.Equal("10", form.listView2.Items[1].SubItems[2].Text);
+        }
+
+        [Fact]
         public void ReportImageHoldsTableAndFooter()
         {
             Bitmap img = form.GetReportImage();
