@@ -390,16 +390,23 @@ namespace DataFlowAnalyse
                 units.SubItems.Add(unit);
             }
             listView1.Items.Add(units);
+            //各字段的上下限，每个字段只取一次
+            UPDN[] uds = new UPDN[keys.Count];
+            for (int k = 0; k < keys.Count; k++)
+            {
+                GetUD(keys[k], out uds[k]);
+            }
             for (int i = 0; i < list.Count; i++)
             {
                 ListViewItem item = new ListViewItem(new string[] { "", (i + 1).ToString() });
                 item.UseItemStyleForSubItems = false;
                 item.Checked = true;
-                foreach (string key in keys)
+                for (int k = 0; k < keys.Count; k++)
                 {
-                    ListViewItem.ListViewSubItem sub = item.SubItems.Add(GetField(list[i], key));
-                    // An up limit of 0 means the field has no limits.
-                    if (GetUD(key, out UPDN ud) && ud.upvalue != 0 && float.TryParse(sub.Text, out float v))
+                    ListViewItem.ListViewSubItem sub = item.SubItems.Add(GetField(list[i], keys[k]));
+                    UPDN ud = uds[k];
+                    // An up limit of 0 means the field has no limits (fields without limits read 0).
+                    if (ud.upvalue != 0 && float.TryParse(sub.Text, out float v))
                     {
                         if (StaticMethod.Comparefloat(v, ud.upvalue, 1000) > 0)
                         {
