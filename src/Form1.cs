@@ -696,6 +696,8 @@ namespace DataFlowAnalyse
             {
                 try
                 {
+                    // Mono 的打印预览把 PrintController 换成预览用的且不还原, 打印前换回真正打印的
+                    printDocument1.PrintController = new StandardPrintController();
                     printDocument1.Print();
                 }
                 catch (Exception ex)
