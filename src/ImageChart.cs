@@ -85,7 +85,7 @@ namespace DataFlowAnalyse
                 if (IsNeedYFd)
                 {
                     g.DrawLine(Pens.Black, left - 4, y, left, y);
-                    g.DrawString((YMinValue + k * YInterval).ToString(), font, brush, left - 5, y, rightalign);
+                    g.DrawString(System.Math.Round((double)(YMinValue + k * YInterval), 4).ToString(), font, brush, left - 5, y, rightalign);
                 }
             }
 
