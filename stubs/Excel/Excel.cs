@@ -152,9 +152,15 @@ namespace Microsoft.Office.Interop.Excel
             return new Range(this, row, column, row, column);
         }
 
+        // A sheet has at most 16384 columns.
+        private static long Key(int row, int column)
+        {
+            return (long)row * 100000 + column;
+        }
+
         internal void SetValue(int row, int column, object value)
         {
-            values[(long)row * 100000 + column] = value;
+            values[Key(row, column)] = value;
             lastRow = Math.Max(lastRow, row);
             lastColumn = Math.Max(lastColumn, column);
         }
@@ -167,7 +173,7 @@ namespace Microsoft.Office.Interop.Excel
                 for (int c = 1; c <= lastColumn; c++)
                 {
                     object value;
-                    values.TryGetValue((long)r * 100000 + c, out value);
+                    values.TryGetValue(Key(r, c), out value);
                     string cell = Convert.ToString(value);
                     if (cell.IndexOfAny(new char[] { '\t', '\r', '\n', '"' }) >= 0)
                     {

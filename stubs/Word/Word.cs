@@ -1,7 +1,6 @@
 // Stand-in for Microsoft.Office.Interop.Word: Word is a host program that is not here. It holds
 // only what DataFlowAnalyse calls: an Application whose Documents.Open opens an existing file and
-// keeps it, and fails with FileNotFoundException for a missing one.
-using System.Collections.Generic;
+// fails with FileNotFoundException for a missing one.
 using System.IO;
 
 namespace Microsoft.Office.Interop.Word
@@ -33,8 +32,6 @@ namespace Microsoft.Office.Interop.Word
 
     public class Documents
     {
-        private readonly List<Document> opened = new List<Document>();
-
         /// <summary>
         /// Opens the named file; a missing file fails as Word would.
         /// </summary>
@@ -49,9 +46,7 @@ namespace Microsoft.Office.Interop.Word
             {
                 throw new FileNotFoundException("The document does not exist.", path);
             }
-            Document doc = new Document();
-            opened.Add(doc);
-            return doc;
+            return new Document();
         }
     }
 }

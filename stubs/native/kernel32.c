@@ -17,19 +17,27 @@
 #include <string.h>
 #include <strings.h>
 
-/* Reads the whole file named by path (backslashes turned into slashes); NULL if it cannot. */
-static char *read_file(const char *path, size_t *len)
+/* Opens the file named by path, its backslashes taken as slashes; NULL if it cannot. */
+static FILE *open_file(const char *path, const char *mode)
 {
-    char *p = strdup(path), *s, *data = NULL;
+    char *p = strdup(path), *s;
     FILE *f;
-    long n;
     if (!p)
         return NULL;
     for (s = p; *s; s++)
         if (*s == '\\')
             *s = '/';
-    f = fopen(p, "rb");
+    f = fopen(p, mode);
     free(p);
+    return f;
+}
+
+/* Reads the whole file named by path; NULL if it cannot. */
+static char *read_file(const char *path, size_t *len)
+{
+    char *data = NULL;
+    FILE *f = open_file(path, "rb");
+    long n;
     if (!f)
         return NULL;
     if (fseek(f, 0, SEEK_END) == 0 && (n = ftell(f)) >= 0 && fseek(f, 0, SEEK_SET) == 0
@@ -152,7 +160,7 @@ unsigned int WritePrivateProfileString(const char *section, const char *key, con
                                        const char *file)
 {
     size_t len = 0;
-    char *data, *p, *s2;
+    char *data;
     const char *s, *end, *cut_from = NULL, *cut_to = NULL, *eol;
     int in_section = 0, found_section = 0, ok;
     struct line l;
@@ -187,11 +195,7 @@ unsigned int WritePrivateProfileString(const char *section, const char *key, con
             cut_from = cut_to = l.next;
         }
     }
-    for (p = s2 = strdup(file); *p; p++)
-        if (*p == '\\')
-            *p = '/';
-    f = fopen(s2, "wb");
-    free(s2);
+    f = open_file(file, "wb");
     if (!f) {
         free(data);
         return 0;
