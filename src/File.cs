@@ -515,165 +515,172 @@ namespace DataFlowAnalyse
             ave_FLOW = 0;
             process = new processbar();
             process.Show();
-            process.progressBar1.Maximum = data.Length;
-            for (int i = 0; i < data.Length; i++)
-             {
-                 process.progressBar1.Value = i;
-                // cd must be set, through the ConfigFile constructor or Conf, before this runs,
-                // because the progress text is read from it.
-                process.Text = cd.GetSpecInfo("ID_006") + ":" + Math.Round((i * 1.0f / data.Length) * 100.0f, 0) + "%";
-                Application.DoEvents();
-                // A closed block is kept only if it has a parsable time. Recorret runs first, so
-                // the numeric fields of kept records are never empty.
-                if (data[i].CompareTo("\r") == 0)
-                {
-                    Recorret(ref tmpdata);
-                    if (DateTime.TryParse(tmpdata.DATA_TIME, out DateTime outtime) && tmpdata.DATA_TIME != "")
+            try
+            {
+                process.progressBar1.Maximum = data.Length;
+                for (int i = 0; i < data.Length; i++)
+                 {
+                     process.progressBar1.Value = i;
+                    // cd must be set, through the ConfigFile constructor or Conf, before this runs,
+                    // because the progress text is read from it.
+                    process.Text = cd.GetSpecInfo("ID_006") + ":" + Math.Round((i * 1.0f / data.Length) * 100.0f, 0) + "%";
+                    Application.DoEvents();
+                    // A closed block is kept only if it has a parsable time. Recorret runs first, so
+                    // the numeric fields of kept records are never empty.
+                    if (data[i].CompareTo("\r") == 0)
                     {
-                        m_listdata.Add(tmpdata);
+                        Recorret(ref tmpdata);
+                        if (DateTime.TryParse(tmpdata.DATA_TIME, out DateTime outtime) && tmpdata.DATA_TIME != "")
+                        {
+                            m_listdata.Add(tmpdata);
+                        }
+                        tmpdata = new Data();
+                        num = 0;
+                        continue;
                     }
-                    tmpdata = new Data();
-                    continue;
-                }
-                string datapart = data[i].Replace('\r', ' ');
-                datapart = datapart.Trim();
-                if (datapart == "")
-                {
-                    continue;
-                }
-                // A line that parses as a date on its own is the record timestamp. This is checked
-                // before the labels, so no labelled line can be mistaken for it.
-                if (DateTime.TryParse(datapart, out DateTime datatime))
-                {
-                    tmpdata.DATA_TIME = datapart;
-                    m_dataunit.DATA_TIME = "";
-                }
-                else if (datapart.StartsWith("SYS", true, null))
-                {
-                    tmpdata.DATA_SYS = GetValue("SYS", ":", datapart);
-                    m_dataunit.DATA_SYS = "";
-                }
-                else if (datapart.StartsWith("UP", true, null))
-                {
-                    // The UP line carries three values, so it is split by GetUPDNQ and not by
-                    // GetValue.
-                    GetUPDNQ(datapart, ref tmpdata.DATA_SIGNAL_UP, ref tmpdata.DATA_SIGNAL_DN, ref tmpdata.DATA_SIGNAL_Q);
-                    m_dataunit.DATA_SIGNAL_UP = GetDataUnit(ref tmpdata.DATA_SIGNAL_UP);
-                    m_dataunit.DATA_SIGNAL_DN = GetDataUnit(ref tmpdata.DATA_SIGNAL_UP);
-                    m_dataunit.DATA_SIGNAL_Q = GetDataUnit(ref tmpdata.DATA_SIGNAL_Q);
-                }
-                else if (datapart.StartsWith("FLOW", true, null))
-                {
-                    tmpdata.DATA_FLOW = GetValue("FLOW", ":", datapart);
-                    m_dataunit.DATA_FLOW = GetDataUnit(ref tmpdata.DATA_FLOW);
+                    string datapart = data[i].Replace('\r', ' ');
+                    datapart = datapart.Trim();
+                    if (datapart == "")
+                    {
+                        continue;
+                    }
+                    // A line that parses as a date on its own is the record timestamp. This is checked
+                    // before the labels, so no labelled line can be mistaken for it.
+                    if (DateTime.TryParse(datapart, out DateTime datatime))
+                    {
+                        tmpdata.DATA_TIME = datapart;
+                        m_dataunit.DATA_TIME = "";
+                    }
+                    else if (datapart.StartsWith("SYS", true, null))
+                    {
+                        tmpdata.DATA_SYS = GetValue("SYS", ":", datapart);
+                        m_dataunit.DATA_SYS = "";
+                    }
+                    else if (datapart.StartsWith("UP", true, null))
+                    {
+                        // The UP line carries three values, so it is split by GetUPDNQ and not by
+                        // GetValue.
+                        GetUPDNQ(datapart, ref tmpdata.DATA_SIGNAL_UP, ref tmpdata.DATA_SIGNAL_DN, ref tmpdata.DATA_SIGNAL_Q);
+                        m_dataunit.DATA_SIGNAL_UP = GetDataUnit(ref tmpdata.DATA_SIGNAL_UP);
+                        m_dataunit.DATA_SIGNAL_DN = GetDataUnit(ref tmpdata.DATA_SIGNAL_DN);
+                        m_dataunit.DATA_SIGNAL_Q = GetDataUnit(ref tmpdata.DATA_SIGNAL_Q);
+                    }
+                    else if (datapart.StartsWith("FLOW", true, null))
+                    {
+                        tmpdata.DATA_FLOW = GetValue("FLOW", ":", datapart);
+                        m_dataunit.DATA_FLOW = GetDataUnit(ref tmpdata.DATA_FLOW);
 
-                }
-                else if (datapart.StartsWith("VEL", true, null))
-                {
-                    tmpdata.DATA_VEL = GetValue("VEL", ":", datapart);
-                    m_dataunit.DATA_VEL = GetDataUnit(ref tmpdata.DATA_VEL);
-                }
-                else if (datapart.StartsWith("NET", true, null))
-                {
-                    tmpdata.DATA_NET = GetValue("NET", ":", datapart);
-                    m_dataunit.DATA_NET = GetDataUnit(ref tmpdata.DATA_NET);
-                }
-                else if (datapart.StartsWith("POS", true, null))
-                {
-                    tmpdata.DATA_POS = GetValue("POS", ":", datapart);
-                    m_dataunit.DATA_POS = GetDataUnit(ref tmpdata.DATA_POS);
-                }
-                else if (datapart.StartsWith("NEG", true, null))
-                {
-                    tmpdata.DATA_NEG = GetValue("NEG", ":", datapart);
-                    m_dataunit.DATA_NEG = GetDataUnit(ref tmpdata.DATA_NEG);
-                }
-                else if (datapart.StartsWith("EFR", true, null))
-                {
-                    tmpdata.DATA_EFR = GetValue("EFR", ":", datapart);
-                    m_dataunit.DATA_EFR = GetDataUnit(ref tmpdata.DATA_EFR);
-                }
-                else if (datapart.StartsWith("ENET", true, null))
-                {
-                    tmpdata.DATA_ENET = GetValue("ENET", ":", datapart);
-                    m_dataunit.DATA_ENET = GetDataUnit(ref tmpdata.DATA_ENET);
-                }
-                else if (datapart.StartsWith("EPOS", true, null))
-                {
-                    tmpdata.DATA_EPOS = GetValue("EPOS", ":", datapart);
-                    m_dataunit.DATA_EPOS = GetDataUnit(ref tmpdata.DATA_EPOS);
-                }
-                else if (datapart.StartsWith("ENEG", true, null))
-                {
-                    tmpdata.DATA_ENEG = GetValue("ENEG", ":", datapart);
-                    m_dataunit.DATA_ENEG = GetDataUnit(ref tmpdata.DATA_ENEG);
-                }
-                else if (datapart.StartsWith("FVEL", true, null))
-                {
-                    tmpdata.DATA_FVEL = GetValue("FVEL", ":", datapart);
-                    m_dataunit.DATA_FVEL = GetDataUnit(ref tmpdata.DATA_FVEL);
-                }
-                else if (datapart.StartsWith("T1", true, null))
-                {
-                    tmpdata.DATA_T1 = GetValue("T1", ":", datapart);
-                    m_dataunit.DATA_T1 = GetDataUnit(ref tmpdata.DATA_T1);
-                }
-                else if (datapart.StartsWith("T2", true, null))
-                {
-                    tmpdata.DATA_T2 = GetValue("T2", ":", datapart);
-                    m_dataunit.DATA_T2 = GetDataUnit(ref tmpdata.DATA_T2);
-                }
-                else if (datapart.StartsWith("AI3", true, null))
-                {
-                    tmpdata.DATA_AI3 = GetValue("AI3", ":", datapart);
-                    m_dataunit.DATA_AI3 = GetDataUnit(ref tmpdata.DATA_AI3);
-                }
-                else if (datapart.StartsWith("AI4", true, null))
-                {
-                    tmpdata.DATA_AI4 = GetValue("AI4", ":", datapart);
-                    m_dataunit.DATA_AI4 = GetDataUnit(ref tmpdata.DATA_AI4);
-                }
-                else if (datapart.StartsWith("AI5", true, null))
-                {
-                    tmpdata.DATA_AI5 = GetValue("AI5", ":", datapart);
-                    m_dataunit.DATA_AI5 = GetDataUnit(ref tmpdata.DATA_AI5);
-                }
-                else if (datapart.StartsWith("TIM", true, null))
-                {
-                    tmpdata.DATA_TIM = GetValue("TIM", ":", datapart);
-                    m_dataunit.DATA_TIM = "";
-                }
-                else if (datapart.StartsWith("TODAY", true, null))
-                {
-                    // TODAY uses a space as its separator, and ESN uses '='. Every other label
-                    // uses ':'.
-                    tmpdata.DATA_TODAY = GetValue("TODAY", " ", datapart);
-                    m_dataunit.DATA_TODAY = GetDataUnit(ref tmpdata.DATA_TODAY);
-                }
-                else if (datapart.StartsWith("ESN", true, null))
-                {
-                    tmpdata.DATA_ESN = GetValue("ESN", "=", datapart);
-                    m_dataunit.DATA_ESN = "";
-                }
-                else
-                {
-                    num = num + 1;
-                    tmpdata.DATA_CURWIND = tmpdata.DATA_CURWIND + datapart;
-                    if (1 == num)
+                    }
+                    else if (datapart.StartsWith("VEL", true, null))
                     {
-                        tmpdata.DATA_CURWIND = tmpdata.DATA_CURWIND + "\r\n";
+                        tmpdata.DATA_VEL = GetValue("VEL", ":", datapart);
+                        m_dataunit.DATA_VEL = GetDataUnit(ref tmpdata.DATA_VEL);
+                    }
+                    else if (datapart.StartsWith("NET", true, null))
+                    {
+                        tmpdata.DATA_NET = GetValue("NET", ":", datapart);
+                        m_dataunit.DATA_NET = GetDataUnit(ref tmpdata.DATA_NET);
+                    }
+                    else if (datapart.StartsWith("POS", true, null))
+                    {
+                        tmpdata.DATA_POS = GetValue("POS", ":", datapart);
+                        m_dataunit.DATA_POS = GetDataUnit(ref tmpdata.DATA_POS);
+                    }
+                    else if (datapart.StartsWith("NEG", true, null))
+                    {
+                        tmpdata.DATA_NEG = GetValue("NEG", ":", datapart);
+                        m_dataunit.DATA_NEG = GetDataUnit(ref tmpdata.DATA_NEG);
+                    }
+                    else if (datapart.StartsWith("EFR", true, null))
+                    {
+                        tmpdata.DATA_EFR = GetValue("EFR", ":", datapart);
+                        m_dataunit.DATA_EFR = GetDataUnit(ref tmpdata.DATA_EFR);
+                    }
+                    else if (datapart.StartsWith("ENET", true, null))
+                    {
+                        tmpdata.DATA_ENET = GetValue("ENET", ":", datapart);
+                        m_dataunit.DATA_ENET = GetDataUnit(ref tmpdata.DATA_ENET);
+                    }
+                    else if (datapart.StartsWith("EPOS", true, null))
+                    {
+                        tmpdata.DATA_EPOS = GetValue("EPOS", ":", datapart);
+                        m_dataunit.DATA_EPOS = GetDataUnit(ref tmpdata.DATA_EPOS);
+                    }
+                    else if (datapart.StartsWith("ENEG", true, null))
+                    {
+                        tmpdata.DATA_ENEG = GetValue("ENEG", ":", datapart);
+                        m_dataunit.DATA_ENEG = GetDataUnit(ref tmpdata.DATA_ENEG);
+                    }
+                    else if (datapart.StartsWith("FVEL", true, null))
+                    {
+                        tmpdata.DATA_FVEL = GetValue("FVEL", ":", datapart);
+                        m_dataunit.DATA_FVEL = GetDataUnit(ref tmpdata.DATA_FVEL);
+                    }
+                    else if (datapart.StartsWith("T1", true, null))
+                    {
+                        tmpdata.DATA_T1 = GetValue("T1", ":", datapart);
+                        m_dataunit.DATA_T1 = GetDataUnit(ref tmpdata.DATA_T1);
+                    }
+                    else if (datapart.StartsWith("T2", true, null))
+                    {
+                        tmpdata.DATA_T2 = GetValue("T2", ":", datapart);
+                        m_dataunit.DATA_T2 = GetDataUnit(ref tmpdata.DATA_T2);
+                    }
+                    else if (datapart.StartsWith("AI3", true, null))
+                    {
+                        tmpdata.DATA_AI3 = GetValue("AI3", ":", datapart);
+                        m_dataunit.DATA_AI3 = GetDataUnit(ref tmpdata.DATA_AI3);
+                    }
+                    else if (datapart.StartsWith("AI4", true, null))
+                    {
+                        tmpdata.DATA_AI4 = GetValue("AI4", ":", datapart);
+                        m_dataunit.DATA_AI4 = GetDataUnit(ref tmpdata.DATA_AI4);
+                    }
+                    else if (datapart.StartsWith("AI5", true, null))
+                    {
+                        tmpdata.DATA_AI5 = GetValue("AI5", ":", datapart);
+                        m_dataunit.DATA_AI5 = GetDataUnit(ref tmpdata.DATA_AI5);
+                    }
+                    else if (datapart.StartsWith("TIM", true, null))
+                    {
+                        tmpdata.DATA_TIM = GetValue("TIM", ":", datapart);
+                        m_dataunit.DATA_TIM = "";
+                    }
+                    else if (datapart.StartsWith("TODAY", true, null))
+                    {
+                        // TODAY uses a space as its separator, and ESN uses '='. Every other label
+                        // uses ':'.
+                        tmpdata.DATA_TODAY = GetValue("TODAY", " ", datapart);
+                        m_dataunit.DATA_TODAY = GetDataUnit(ref tmpdata.DATA_TODAY);
+                    }
+                    else if (datapart.StartsWith("ESN", true, null))
+                    {
+                        tmpdata.DATA_ESN = GetValue("ESN", "=", datapart);
+                        m_dataunit.DATA_ESN = "";
+                    }
+                    else
+                    {
+                        num = num + 1;
+                        tmpdata.DATA_CURWIND = tmpdata.DATA_CURWIND + datapart;
+                        if (1 == num)
+                        {
+                            tmpdata.DATA_CURWIND = tmpdata.DATA_CURWIND + "\r\n";
+                        }
                     }
                 }
+                // The last block has no closing blank line unless the text ends in "\r\n\r\n" or the
+                // end-of-file character 0x1A. In that case it is added here without the time check
+                // used above.
+                if ((strall.EndsWith("\r\n\r\n", true, null) | (strall.EndsWith("\x1A", true, null))) == false)
+                 {
+                     Recorret(ref tmpdata);
+                     m_listdata.Add(tmpdata);
+                 }
             }
-            // The last block has no closing blank line unless the text ends in "\r\n\r\n" or the
-            // end-of-file character 0x1A. In that case it is added here without the time check
-            // used above.
-            if ((strall.EndsWith("\r\n\r\n", true, null) | (strall.EndsWith("\x1A", true, null))) == false)
-             {
-                 Recorret(ref tmpdata);
-                 m_listdata.Add(tmpdata);
-             }
-            process.Close();
+            finally
+            {
+                process.Close();
+            }
         }
         /// <summary>
         /// Replaces blank fields with "0" so that later float parsing and export see a number.
@@ -765,9 +772,9 @@ namespace DataFlowAnalyse
 
         }
         /// <summary>
-        /// Returns -1 when the file does not exist and 0 otherwise. The encoding is chosen by
-        /// StaticMethod.GetEncoding before the text is read, and the raw text is also kept in
-        /// m_orgdata.
+        /// Returns -1 when the file does not exist or cannot be read or parsed, and 0 otherwise.
+        /// The encoding is chosen by StaticMethod.GetEncoding before the text is read, and the raw
+        /// text is also kept in m_orgdata.
         /// </summary>
         public int ReadOrgTxt(string filename)
         {
@@ -778,20 +785,20 @@ namespace DataFlowAnalyse
             }
             try
             {
-                // Exceptions from reading or parsing are only written to the console.
+                // Exceptions from reading or parsing are written to the console and give -1.
                 Encoding utf8 = StaticMethod.GetEncoding(filename, Encoding.GetEncoding(cd.ENCODING));
-                System.IO.FileStream dataIn = System.IO.File.Open(filename, System.IO.FileMode.Open);
+                System.IO.FileStream dataIn = System.IO.File.OpenRead(filename);
                 System.IO.StreamReader  myStreamReader = new System.IO.StreamReader(dataIn, utf8);
                 string all_data = myStreamReader.ReadToEnd();
-                m_orgdata = all_data;
-                AnalyseOrignalData(all_data);      
-
                 myStreamReader.Close();
                 dataIn.Close();
+                m_orgdata = all_data;
+                AnalyseOrignalData(all_data);      
             }
             catch (System.Exception e1)
             {
                 Console.WriteLine("app:error:" + e1.ToString());
+                return -1;
             }
             if (!bok)
             {
@@ -986,8 +993,8 @@ namespace DataFlowAnalyse
         /// <summary>
         /// Exports m_listdata to sheet 1 through Excel Interop. An existing workbook is opened and
         /// the rows are added below its used range. For a new file, the user picks the name in a
-        /// dialog and a header row is written. Returns -1 when there are no records, or when the
-        /// chosen name is not a full path (for example, when the dialog is cancelled).
+        /// dialog and a header row is written. Returns -1 when there are no records, when the
+        /// dialog is cancelled, or when the chosen name is not a full path.
         /// </summary>
         public int WriteXls(string filename)
         {
@@ -1021,10 +1028,11 @@ namespace DataFlowAnalyse
                 sfd.DefaultExt = "xls";
                 sfd.Filter = "Excel文件|*.xls";
                 sfd.FileName = filename;
-                sfd.ShowDialog();
+                DialogResult dlgresult = sfd.ShowDialog();
                 strExcelFileName = sfd.FileName;
-                if (!Path.IsPathRooted(strExcelFileName))
+                if (dlgresult == DialogResult.Cancel || !Path.IsPathRooted(strExcelFileName))
                 {
+                    excelApp.Quit();
                     return -1;
                 }
             }
@@ -1259,6 +1267,7 @@ namespace DataFlowAnalyse
             catch (Exception e2)
             {
                 System.Windows.Forms.MessageBox.Show(e2.Message);
+                excelApp.Quit();
                 return 0;
             }
              Excel.Range basicRange = (Excel.Range)worksheet.get_Range(worksheet.Cells[1, 1], worksheet.Cells[lstView.Items.Count + 1, lstView.Columns.Count - 1]);
@@ -1351,8 +1360,8 @@ namespace DataFlowAnalyse
             return unit;
         }
         /// <summary>
-        /// Joins the sub-item texts with line breaks replaced by m_sep, so each item stays on one
-        /// output line.
+        /// Joins the sub-item texts with m_sep, and line breaks inside them become m_sep too, so
+        /// each item stays on one output line.
         /// </summary>
         public string GetLineData(ListViewItem viewitem)
         {
@@ -1362,6 +1371,10 @@ namespace DataFlowAnalyse
                 string subdata = "";
                 subdata = viewitem.SubItems[i].Text;
                 subdata = subdata.Replace("\r\n", m_sep);
+                if (i > 0)
+                {
+                    strdata = strdata + m_sep;
+                }
                 strdata = strdata + subdata;
             }
             return strdata;

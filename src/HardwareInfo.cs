@@ -23,16 +23,20 @@ namespace DataFlowAnalyse
         {
             Hashtable hashtable1 = new Hashtable();
             // key is a WMI class name placed directly into the WQL query text.
-            foreach (ManagementObject obj2 in new ManagementObjectSearcher("select * from " + key).Get())
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from " + key))
+            using (ManagementObjectCollection objs = searcher.Get())
             {
-                PropertyDataCollection.PropertyDataEnumerator enumerator = obj2.Properties.GetEnumerator();
-                while (enumerator.MoveNext())
+                foreach (ManagementObject obj2 in objs)
                 {
-                    // When the class has several instances, the first instance's value for each
-                    // property name is kept and later ones are ignored.
-                    if (!hashtable1.ContainsKey(enumerator.Current.Name))
+                    PropertyDataCollection.PropertyDataEnumerator enumerator = obj2.Properties.GetEnumerator();
+                    while (enumerator.MoveNext())
                     {
-                        hashtable1.Add(enumerator.Current.Name, enumerator.Current.Value);
+                        // When the class has several instances, the first instance's value for
+                        // each property name is kept and later ones are ignored.
+                        if (!hashtable1.ContainsKey(enumerator.Current.Name))
+                        {
+                            hashtable1.Add(enumerator.Current.Name, enumerator.Current.Value);
+                        }
                     }
                 }
             }
@@ -43,7 +47,7 @@ namespace DataFlowAnalyse
         {
             if (myList.ContainsKey(key))
             {
-                return myList[key].ToString();
+                return myList[key]?.ToString();
             }
             return null;
         }
@@ -56,7 +60,7 @@ namespace DataFlowAnalyse
             Hashtable info = getInfo(pkey);
             if (info.ContainsKey(key))
             {
-                return info[key].ToString();
+                return info[key]?.ToString();
             }
             return null;
         }

@@ -199,6 +199,9 @@ namespace DataFlowAnalyse
                         case "DATA_AI5":
                             chkAI5.Checked = listitem[i].isSel;
                             break;
+                        case "DATA_TIM":
+                            chkTIM.Checked = listitem[i].isSel;
+                            break;
                         case "DATA_TODAY":
                             chkTODAY.Checked = listitem[i].isSel;
                             break;
@@ -514,6 +517,7 @@ namespace DataFlowAnalyse
             {
                 chkTimeInvalid.Checked = false;
             }
+            SetControls();
         }
         //释放资源
         protected override void Dispose(bool disposing)

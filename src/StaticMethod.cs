@@ -118,7 +118,7 @@ namespace DataFlowAnalyse
         public static Encoding GetEncoding(string fileName, Encoding defaultEncoding)
         {
 
-            FileStream fs = new FileStream(fileName, FileMode.Open);
+            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 
             Encoding r = GetEncoding(fs, defaultEncoding);
 
@@ -466,10 +466,13 @@ namespace DataFlowAnalyse
             ListViewItem dataItem = new ListViewItem();
             // Needed so each cell keeps its own BackColor instead of taking the row's.
             dataItem.UseItemStyleForSubItems = false;
-            // A new item already holds one cell for its own text, so these two fill the next two
-            // columns before the header values.
+            // A new item already holds one cell for its own text, so these fill the number column,
+            // and the time column when there is one, before the header values.
             dataItem.SubItems.Add("");
-            dataItem.SubItems.Add("");
+            if (!charses.IsNumberX)
+            {
+                dataItem.SubItems.Add("");
+            }
 
             //遍历每个选项，因为有些字段名称可能不是在这个listView中，所以要nOvalue
             for (int i = 0; i < selitem.Count; i++)
@@ -513,10 +516,10 @@ namespace DataFlowAnalyse
                         // in the numbering.
                         newData.SubItems.Add(i.ToString());
                     }
-                    else if (DATA_TIME_Index != -1)
+                    else
                     {
                         newData.SubItems.Add(i.ToString());
-                        newData.SubItems.Add(from.Items[i].SubItems[DATA_TIME_Index].Text);
+                        newData.SubItems.Add(DATA_TIME_Index != -1 ? from.Items[i].SubItems[DATA_TIME_Index].Text : "");
                     }
 
 
@@ -565,8 +568,8 @@ namespace DataFlowAnalyse
         public static void copyData(ListView from, ref ListView to, ChartSetting charses, ConfigFile cd)
         {
 
-            // Same layout as the overload above, but the names come from charses.SelItems; every
-            // ItemName must match a column of from, because index -1 is not checked before use.
+            // Same layout as the overload above, but the names come from charses.SelItems; names
+            // with no matching column are skipped, as above.
             if (to == null || from == null || from.Items.Count == 0)
             {
                 return;
@@ -614,7 +617,10 @@ namespace DataFlowAnalyse
 
                 index = GetIndexByKeyName(from, charses.SelItems[i].ItemName, cd);
 
-                dataItem.SubItems.Add(from.Items[0].SubItems[index].Text);
+                if (index >= 0)
+                {
+                    dataItem.SubItems.Add(from.Items[0].SubItems[index].Text);
+                }
 
             }
 
@@ -640,10 +646,10 @@ namespace DataFlowAnalyse
                     {
                         newData.SubItems.Add(i.ToString());
                     }
-                    else if (DATA_TIME_Index != -1)
+                    else
                     {
                         newData.SubItems.Add(i.ToString());
-                        newData.SubItems.Add(from.Items[i].SubItems[DATA_TIME_Index].Text);
+                        newData.SubItems.Add(DATA_TIME_Index != -1 ? from.Items[i].SubItems[DATA_TIME_Index].Text : "");
                     }
 
 
@@ -652,8 +658,11 @@ namespace DataFlowAnalyse
                     {
                         index = GetIndexByKeyName(from, charses.SelItems[k].ItemName, cd);
 
-                        newData.SubItems.Add(from.Items[i].SubItems[index].Text);
-                        newData.SubItems[newData.SubItems.Count - 1].BackColor = from.Items[i].SubItems[index].BackColor;
+                        if (index >= 0)
+                        {
+                            newData.SubItems.Add(from.Items[i].SubItems[index].Text);
+                            newData.SubItems[newData.SubItems.Count - 1].BackColor = from.Items[i].SubItems[index].BackColor;
+                        }
                     }
 
                     to.Items.Add(newData);

@@ -152,6 +152,8 @@ namespace DataFlowAnalyse.Tests
         public void GetLineDataPutsAllFieldsOnOneLineInColumnOrder()
         {
             Assert.Equal(FullLine, NewFile().GetLineData(FullRecord()));
+            // A list row: its cells are joined the same way.
+            Assert.Equal("1 W1 W2 12.5", NewFile().GetLineData(new System.Windows.Forms.ListViewItem(new[] { "1", "W1\r\nW2", "12.5" })));
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace DataFlowAnalyse.Tests
@@ -126,6 +127,44 @@ namespace DataFlowAnalyse.Tests
             Assert.Equal(3, form.listView2.Columns.Count);
             Assert.Equal("m3/h", form.listView2.Items[0].SubItems[2].Text);
             Assert.Equal("10", form.listView2.Items[1].SubItems[2].Text);
+        }
+
+        [Fact]
+        public void ChartDataSkipsFieldsWithoutAColumnAndKeepsUnitsUnderTheirValues()
+        {
+            ShowSet set = new ShowSet(form.cd, 6);
+            set.SetResult = new List<ITEM> { new ITEM { name = "DATA_TIME", isSel = true }, new ITEM { name = "DATA_FLOW", isSel = true } };
+            set.TimeInvalid = true;
+            set.NofEnd = 5;
+            form.ApplyShowSet(set);
+            set.Dispose();
+            // EFR is hidden, so it has no column to copy.
+            ChartSetting setting = new ChartSetting();
+            setting.IsNumberX = false;
+            setting.SelItems.Add(new ItemOption { ItemName = "DATA_EFR" });
+            setting.SelItems.Add(new ItemOption { ItemName = "DATA_FLOW" });
+            ListView chart = new ListView();
+            StaticMethod.copyData(form.listView1, ref chart, setting, form.cd);
+            Assert.Equal(4, chart.Columns.Count);
+            Assert.Equal("m3/h", chart.Items[0].SubItems[3].Text);
+            Assert.Equal("10", chart.Items[1].SubItems[3].Text);
+            // The overload that takes the names: numbered X has no time column.
+            setting.IsNumberX = true;
+            chart = new ListView();
+            StaticMethod.copyData(form.listView1, ref chart, setting, new List<string> { "DATA_FLOW" }, form.cd);
+            Assert.Equal(3, chart.Columns.Count);
+            Assert.Equal("m3/h", chart.Items[0].SubItems[2].Text);
+            Assert.Equal("10", chart.Items[1].SubItems[2].Text);
+        }
+
+        [Fact]
+        public void ShowSetRestoresTheRunningTimeChoice()
+        {
+            using (ShowSet set = new ShowSet(form.cd, 6))
+            {
+                set.IniCheckStatus(new List<ITEM> { new ITEM { name = "DATA_TIM" } });
+                Assert.False(((CheckBox)set.Controls.Find("chkTIM", true)[0]).Checked);
+            }
         }
 
         [Fact]
