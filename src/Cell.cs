@@ -81,8 +81,11 @@ namespace DataFlowAnalyse
             // Text is drawn before the frame, so the frame lines sit on top of any text that
             // reaches the cell edge. The text is not clipped to the cell, so long text runs past
             // its right side.
-            g.DrawString(text, TextFont, new SolidBrush(FONTCOLOR), Beginx + LEFT, Beginy + UP);
-            g.DrawRectangle(new Pen(Color.Black), new Rectangle(Beginx, Beginy, Width, Height));//划出外框
+            using (SolidBrush brush = new SolidBrush(FONTCOLOR))
+            {
+                g.DrawString(text, TextFont, brush, Beginx + LEFT, Beginy + UP);
+            }
+            g.DrawRectangle(Pens.Black, new Rectangle(Beginx, Beginy, Width, Height));//划出外框
                       
         }
 

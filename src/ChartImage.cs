@@ -282,9 +282,12 @@ namespace DataFlowAnalyse
                 for (int i = 0; i < 5; i++)
                 {
                     ccl[i].DrawChart(g);
+                    ccl[i].Drawupdnpen.Dispose();
+                    ccl[i].DrawPen.Dispose();
                 }
 
                 #endregion
+                g.Dispose();
                 return img;
             }
             catch (Exception ex)
@@ -316,7 +319,7 @@ namespace DataFlowAnalyse
                     // is written into bl and persists for later draws.
                     if (this.ImageAtt.CaptionFont.GetHeight() + 2 + bl.TextX + g.MeasureString(bl.Text, bl.TextFont).Width > this.ImageAtt.Width)
                     {
-                        bl.TextX = this.ImageAtt.Width - (int)g.MeasureString(bl.Text, bl.TextFont).Width;
+                        bl.TextX = (int)(this.ImageAtt.Width - g.MeasureString(bl.Text, bl.TextFont).Width - this.ImageAtt.CaptionFont.GetHeight() - 2);
                     }
                     // Top lifts the text by one font height so it sits on the line. Bosom lifts it
                     // by half so the line runs through it. Any other place starts 2 px below the
@@ -514,15 +517,15 @@ namespace DataFlowAnalyse
             for (int i = 0; i < BlockCount; i++)
             {
                 // The first block starts at StartX. Each later block moves right by 30 per
-                // ChartCount of that block plus wordwidth. For example, ChartCount 2 with
-                // wordwidth 100 adds 160.
+                // ChartCount of the block before it plus wordwidth. For example, ChartCount 2
+                // with wordwidth 100 adds 160.
                 if (i == 0)
                 {
                     chartitemwidth = this.StartX;
                 }
                 else
                 {
-                    chartitemwidth += chartBlock[i].ChartCount * 30 + wordwidth;
+                    chartitemwidth += chartBlock[i - 1].ChartCount * 30 + wordwidth;
                 }
 
                 this.DrawChart(g, chartitemwidth, chartBlock[i]);
@@ -586,6 +589,7 @@ namespace DataFlowAnalyse
             }
 
 
+            Font tickfont = new Font("宋体", 8);
             //绘制Y轴上的点
             for (int i = 1; this.ImageAtt.Height - (this.ImageAtt.BorderDistance * i) > 0; i++)
             {
@@ -598,13 +602,13 @@ namespace DataFlowAnalyse
                     if (i % 5 == 0)//红色的间隔为5
                     {
                         //绘制轴上的点
-                        g.DrawLine(new Pen(Color.Red), this.ImageAtt.CaptionFont.GetHeight() + 2, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i), this.ImageAtt.CaptionFont.GetHeight() + 2 + 8, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i));
+                        g.DrawLine(Pens.Red, this.ImageAtt.CaptionFont.GetHeight() + 2, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i), this.ImageAtt.CaptionFont.GetHeight() + 2 + 8, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i));
                         //绘制轴上的值
-                        g.DrawString("" + this.ImageAtt.LeftGraduationValue * (i / 5), new Font("宋体", 8), new SolidBrush(Color.Red), this.ImageAtt.CaptionFont.GetHeight() + 2 + 8, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i) - (new Font("宋体", 8).GetHeight() / 2));
+                        g.DrawString("" + this.ImageAtt.LeftGraduationValue * (i / 5), tickfont, Brushes.Red, this.ImageAtt.CaptionFont.GetHeight() + 2 + 8, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i) - (tickfont.GetHeight() / 2));
                     }
                     else
                     {
-                        g.DrawLine(new Pen(Color.Black), this.ImageAtt.CaptionFont.GetHeight() + 2, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i), this.ImageAtt.CaptionFont.GetHeight() + 2 + 6, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i));
+                        g.DrawLine(Pens.Black, this.ImageAtt.CaptionFont.GetHeight() + 2, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i), this.ImageAtt.CaptionFont.GetHeight() + 2 + 6, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i));
                     }
                 }
                 else
@@ -622,19 +626,20 @@ namespace DataFlowAnalyse
                     if (i % 5 == 0)//红色的间隔为5
                     {
                         //绘制轴上的点
-                        g.DrawLine(new Pen(Color.Red), 0, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i), 8, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i));
+                        g.DrawLine(Pens.Red, 0, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i), 8, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i));
                         //绘制轴上的值
-                        g.DrawString("" + this.ImageAtt.LeftGraduationValue * (i / 5), new Font("宋体", 8), new SolidBrush(Color.Red), 8, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i) - (new Font("宋体", 8).GetHeight() / 2));
+                        g.DrawString("" + this.ImageAtt.LeftGraduationValue * (i / 5), tickfont, Brushes.Red, 8, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i) - (tickfont.GetHeight() / 2));
                     }
                     else
                     {
-                        g.DrawLine(new Pen(Color.Black), 0, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i), 6, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i));
+                        g.DrawLine(Pens.Black, 0, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i), 6, this.ImageAtt.Height - bottomTextHeight - (this.ImageAtt.BorderDistance * i));
                     }
                 }
 
 
                 Console.WriteLine("" + this.ImageAtt.LeftGraduationValue * (i / 5));
             }
+            tickfont.Dispose();
 
             //绘制x轴上的点
             for (int i = 1; this.ImageAtt.BorderDistance * i < this.ImageAtt.Width; i++)
@@ -652,11 +657,11 @@ namespace DataFlowAnalyse
 
                     if (i % 5 == 0)//红色的间隔为5
                     {
-                        g.DrawLine(new Pen(Color.Red), this.ImageAtt.CaptionFont.GetHeight() + 2 + (this.ImageAtt.BorderDistance * i), 0, this.ImageAtt.CaptionFont.GetHeight() + 2 + (this.ImageAtt.BorderDistance * i), 10);
+                        g.DrawLine(Pens.Red, this.ImageAtt.CaptionFont.GetHeight() + 2 + (this.ImageAtt.BorderDistance * i), 0, this.ImageAtt.CaptionFont.GetHeight() + 2 + (this.ImageAtt.BorderDistance * i), 10);
                     }
                     else
                     {
-                        g.DrawLine(new Pen(Color.Black), this.ImageAtt.CaptionFont.GetHeight() + 2 + (this.ImageAtt.BorderDistance * i), 0, this.ImageAtt.CaptionFont.GetHeight() + 2 + (this.ImageAtt.BorderDistance * i), 6);
+                        g.DrawLine(Pens.Black, this.ImageAtt.CaptionFont.GetHeight() + 2 + (this.ImageAtt.BorderDistance * i), 0, this.ImageAtt.CaptionFont.GetHeight() + 2 + (this.ImageAtt.BorderDistance * i), 6);
                     }
                 }
                 else
@@ -667,11 +672,11 @@ namespace DataFlowAnalyse
                     {
                         if (i % 5 == 0)//红色的间隔为5
                         {
-                            g.DrawLine(new Pen(Color.Red), (this.ImageAtt.BorderDistance * i), this.ImageAtt.CaptionFont.GetHeight() + 2, (this.ImageAtt.BorderDistance * i), this.ImageAtt.CaptionFont.GetHeight() + 12);
+                            g.DrawLine(Pens.Red, (this.ImageAtt.BorderDistance * i), this.ImageAtt.CaptionFont.GetHeight() + 2, (this.ImageAtt.BorderDistance * i), this.ImageAtt.CaptionFont.GetHeight() + 12);
                         }
                         else
                         {
-                            g.DrawLine(new Pen(Color.Black), (this.ImageAtt.BorderDistance * i), this.ImageAtt.CaptionFont.GetHeight() + 2, (this.ImageAtt.BorderDistance * i), this.ImageAtt.CaptionFont.GetHeight() + 8);
+                            g.DrawLine(Pens.Black, (this.ImageAtt.BorderDistance * i), this.ImageAtt.CaptionFont.GetHeight() + 2, (this.ImageAtt.BorderDistance * i), this.ImageAtt.CaptionFont.GetHeight() + 8);
                         }
                     }
                     else
@@ -685,11 +690,11 @@ namespace DataFlowAnalyse
 
                         if (i % 5 == 0)//红色的间隔为5
                         {
-                            g.DrawLine(new Pen(Color.Red), (this.ImageAtt.BorderDistance * i), 0, (this.ImageAtt.BorderDistance * i), 10);
+                            g.DrawLine(Pens.Red, (this.ImageAtt.BorderDistance * i), 0, (this.ImageAtt.BorderDistance * i), 10);
                         }
                         else
                         {
-                            g.DrawLine(new Pen(Color.Black), (this.ImageAtt.BorderDistance * i), 0, (this.ImageAtt.BorderDistance * i), 6);
+                            g.DrawLine(Pens.Black, (this.ImageAtt.BorderDistance * i), 0, (this.ImageAtt.BorderDistance * i), 6);
                         }
                     }
                 }

@@ -82,7 +82,7 @@ namespace DataFlowAnalyse
        }
        /// <summary>
        /// Holds the Graphics of the last built image so FreeResource can dispose it; each call
-       /// replaces it without disposing the previous one.
+       /// disposes the previous one before it keeps its own.
        /// </summary>
        Graphics imggraphics;
       /// <summary>
@@ -156,36 +156,37 @@ namespace DataFlowAnalyse
                            begin_y = exportimage.LASTPOINT.Y;
                        }
 
+                       Font footfont = new Font("宋体", 10);
                        int verval_distance = 5;
                        int cur_interval = 0;
                        // Empty footer strings are skipped. A null string is not empty, so it
                        // passes these tests.
                        if (PrtText.CompanyName != "")
                        {
-                           cur_interval = (int)g.MeasureString(PrtText.CompanyName, new Font("宋体", 10)).Height;
-                           g.DrawString(PrtText.CompanyName, new Font("宋体", 10),
-                               new SolidBrush(Color.Black), begin_x,begin_y);
+                           cur_interval = (int)g.MeasureString(PrtText.CompanyName, footfont).Height;
+                           g.DrawString(PrtText.CompanyName, footfont,
+                               Brushes.Black, begin_x,begin_y);
                        }
                        if (PrtText.RptTime != "")
                        {
                            // The line height is the taller of company name and report time, and
                            // the second footer row sits that far plus 5 below. Example: a 14 px
                            // height puts Tester and TestTime at begin_y + 19.
-                           cur_interval =System.Math.Max ((int)g.MeasureString(PrtText.RptTime, new Font("宋体", 10)).Height,cur_interval);
-                           g.DrawString(PrtText.RptTime, new Font("宋体", 10),
-                               new SolidBrush(Color.Black), begin_x +ExportImage.ImgWidth /2,begin_y);
+                           cur_interval =System.Math.Max ((int)g.MeasureString(PrtText.RptTime, footfont).Height,cur_interval);
+                           g.DrawString(PrtText.RptTime, footfont,
+                               Brushes.Black, begin_x +ExportImage.ImgWidth /2,begin_y);
                        }
 
                        if (PrtText.Tester != "")
                        {
-                           g.DrawString(PrtText.Tester, new Font("宋体", 10),
-                               new SolidBrush(Color.Black), begin_x, begin_y+verval_distance+cur_interval);
+                           g.DrawString(PrtText.Tester, footfont,
+                               Brushes.Black, begin_x, begin_y+verval_distance+cur_interval);
                        }
 
                        if (PrtText.TestTime != "")
                        {
-                           g.DrawString(PrtText.TestTime, new Font("宋体", 10),
-                               new SolidBrush(Color.Black), begin_x + ExportImage.ImgWidth / 2, begin_y + verval_distance + cur_interval);
+                           g.DrawString(PrtText.TestTime, footfont,
+                               Brushes.Black, begin_x + ExportImage.ImgWidth / 2, begin_y + verval_distance + cur_interval);
                        }
 
                        if (PrtText.Note != "")
@@ -196,13 +197,15 @@ namespace DataFlowAnalyse
                                                             exportimage.ImgWidth -exportimage.LeftDistance-exportimage.RightDistance ,100);
                           
                            
-                           g.DrawString(PrtText.Note, new Font("宋体", 10), Brushes.Blue, rect_interval);
+                           g.DrawString(PrtText.Note, footfont, Brushes.Blue, rect_interval);
                            g.DrawRectangle(Pens.White ,Rectangle.Round(rect_interval));
                        }
+                       footfont.Dispose();
 
                    }
 
                }
+               FreeResource();
                imggraphics = g;
                return img;
            }
@@ -261,6 +264,7 @@ namespace DataFlowAnalyse
                    tabchart.BeginY = exportimage.LASTPOINT.Y+NEXTINTVERAL;
                    tabchart.DrawTable(g);
                }
+               FreeResource();
                imggraphics = g;
                return img;
            }

@@ -251,20 +251,26 @@ namespace DataFlowAnalyse
         {
 
             // 画外矩形           
-            g.DrawRectangle(new Pen(RegtangleColr), new Rectangle(Beginx, Beginy, Width, Height));
+            using (Pen pen = new Pen(RegtangleColr))
+            {
+                g.DrawRectangle(pen, new Rectangle(Beginx, Beginy, Width, Height));
+            }
 
             //Serinum是多个个颜色块
             for (int i = 0; i < Serinum; i++)
             {
 
                 // 内矩形块
-                g.FillRectangle(new SolidBrush(SeriColor[i]), new Rectangle(Beginx + INTERVAL, Beginy + i * LENGTH + INTERVAL * (i + 1), LENGTH, LENGTH));
+                using (SolidBrush brush = new SolidBrush(SeriColor[i]))
+                {
+                    g.FillRectangle(brush, new Rectangle(Beginx + INTERVAL, Beginy + i * LENGTH + INTERVAL * (i + 1), LENGTH, LENGTH));
+                }
 
                 //内矩形块的外边框线条颜色
-                g.DrawRectangle(new Pen(Color.Black), new Rectangle(Beginx + INTERVAL, Beginy + i * LENGTH + INTERVAL * (i + 1), LENGTH, LENGTH));
+                g.DrawRectangle(Pens.Black, new Rectangle(Beginx + INTERVAL, Beginy + i * LENGTH + INTERVAL * (i + 1), LENGTH, LENGTH));
 
                 //绘制颜色块对应的标签名
-                g.DrawString(SeriText[i], SeriFont, new SolidBrush(Color.Black), Beginx + INTERVAL + 2 * LENGTH, Beginy + i * LENGTH + INTERVAL * (i + 1));
+                g.DrawString(SeriText[i], SeriFont, Brushes.Black, Beginx + INTERVAL + 2 * LENGTH, Beginy + i * LENGTH + INTERVAL * (i + 1));
             }
 
         }
@@ -281,12 +287,14 @@ namespace DataFlowAnalyse
             
             // 上面的标签集
             for (int i = 0; i < Serinum; i++)
-                g.DrawString(SeriUp[i], SeriFont, new SolidBrush(SeriColor[i]), Beginx + INTERVAL, Beginy - Height - UPDN_INTER + i * LENGTH + INTERVAL * (i + 1));
+                using (SolidBrush brush = new SolidBrush(SeriColor[i]))
+                    g.DrawString(SeriUp[i], SeriFont, brush, Beginx + INTERVAL, Beginy - Height - UPDN_INTER + i * LENGTH + INTERVAL * (i + 1));
 
             //下面的标签集
 
             for (int i = 0; i < Serinum; i++)
-                g.DrawString(SeriDn[i], SeriFont, new SolidBrush(SeriColor[i]), Beginx + INTERVAL, Beginy + Height + UPDN_INTER + i * LENGTH + INTERVAL * (i + 1));
+                using (SolidBrush brush = new SolidBrush(SeriColor[i]))
+                    g.DrawString(SeriDn[i], SeriFont, brush, Beginx + INTERVAL, Beginy + Height + UPDN_INTER + i * LENGTH + INTERVAL * (i + 1));
         }
 
         //知道高度后计算出图集的坐标

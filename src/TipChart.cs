@@ -107,8 +107,11 @@ namespace DataFlowAnalyse
               }
               // Height is the absolute scaled length, so a negative change still gives a rectangle
               // with positive height.
-              g.FillRectangle(new SolidBrush(DrawColor), new Rectangle(x1, y1, Width,
-                 System.Math.Abs((int)y_value_length)));
+              using (SolidBrush brush = new SolidBrush(DrawColor))
+              {
+                  g.FillRectangle(brush, new Rectangle(x1, y1, Width,
+                     System.Math.Abs((int)y_value_length)));
+              }
 
               g.DrawRectangle(DrawPen, new Rectangle(x1, y1, Width, System.Math.Abs((int)y_value_length)));
           }
