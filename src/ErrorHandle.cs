@@ -2,7 +2,6 @@ namespace DataFlowAnalyse
 {
     using System;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     /// <summary>
@@ -16,12 +15,10 @@ namespace DataFlowAnalyse
 
         public string LPath
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.LogPath;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.LogPath = value;
@@ -30,24 +27,20 @@ namespace DataFlowAnalyse
 
         public Level ErrLevel
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.level;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.level = value;
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ErrorHandle()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ErrorHandle(string path)
         {
             this.LogPath = path;

@@ -2,7 +2,6 @@ namespace DataFlowAnalyse
 {
     using System.Collections;
     using System.Management;
-    using System.Runtime.CompilerServices;
 
     internal class HardwareInfo
     {

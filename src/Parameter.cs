@@ -1,7 +1,6 @@
 namespace DataFlowAnalyse
 {
     using System.Collections.Generic;
-    using System.Runtime.CompilerServices;
 
     public class ChartSetting
     {
@@ -38,7 +37,6 @@ namespace DataFlowAnalyse
         /// Value fields are copied, but SelItems and XValue are shared lists, so changes to their
         /// contents through either setting appear in both. to must not be null.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void CopyTo(ref ChartSetting to)
         {
             to.ImgDown = this.ImgDown;

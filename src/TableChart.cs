@@ -2,7 +2,6 @@ namespace DataFlowAnalyse
 {
     using System.Collections.Generic;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
 
     /// <summary>
     /// Draws rows of text cells at fixed pixel positions, each row one FixedHeight tall.
@@ -24,12 +23,10 @@ namespace DataFlowAnalyse
 
         public bool IsUseTime
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.isUseTime;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.isUseTime = value;
@@ -38,12 +35,10 @@ namespace DataFlowAnalyse
 
         public bool IsUseFixed
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.isUseFixed;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.isUseFixed = value;
@@ -52,12 +47,10 @@ namespace DataFlowAnalyse
 
         public int FixedWidth
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.fixedwidth;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.fixedwidth = value;
@@ -66,12 +59,10 @@ namespace DataFlowAnalyse
 
         public int FixedHeight
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.fixedheight;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.fixedheight = value;
@@ -80,12 +71,10 @@ namespace DataFlowAnalyse
 
         public List<List<string>> TableValue
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.tablevalue;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.tablevalue = value;
@@ -94,12 +83,10 @@ namespace DataFlowAnalyse
 
         public Font TextFont
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.textfont;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.textfont = value;
@@ -108,12 +95,10 @@ namespace DataFlowAnalyse
 
         public int BeginX
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.beginx;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.beginx = value;
@@ -122,12 +107,10 @@ namespace DataFlowAnalyse
 
         public int BeginY
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.beginy;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.beginy = value;
