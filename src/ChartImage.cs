@@ -391,7 +391,6 @@ namespace DataFlowAnalyse
             // bottomTextHeight.
             int chartspace = 0;
             int tempStartX = startx;
-            chartspace = 0;
             //绘制柱子
             if (this.ImageAtt.CPlace == CaptionPlace.Top)
             {

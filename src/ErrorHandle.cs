@@ -138,20 +138,12 @@ namespace DataFlowAnalyse
 				}
 				else
 				{
-					StreamWriter writer2 = System.IO.File.AppendText(this.LogPath);
-					try
+					using (StreamWriter writer = System.IO.File.AppendText(this.LogPath))
 					{
 						info = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  " + GetLevelString(lv) + "  " + info;
-						writer2.WriteLine(info);
-						writer2.Flush();
-						writer2.Close();
-					}
-					finally
-					{
-						if (writer2 != null)
-						{
-							((IDisposable)writer2).Dispose();
-						}
+						writer.WriteLine(info);
+						writer.Flush();
+						writer.Close();
 					}
 				}
 			}

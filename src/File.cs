@@ -205,7 +205,6 @@ namespace DataFlowAnalyse
                 }
                 float f_fpos;
                 float f_fpos11;
-                float f_fpos21;
                 float f_fpos31;
                 float f_fpos41;
                 if (float.TryParse(m_listdata[i].DATA_POS, out f_fpos) == false)
@@ -276,7 +275,6 @@ namespace DataFlowAnalyse
             int i1 = 0;
             DateTime curdatatime = DateTime.Parse(lisdata[0].DATA_TIME);
             DateTime predatatime = DateTime.Now;
-            DateTime tmppre = DateTime.Now;
             i1 = 0;
             for (; i1 < lisdata.Count; i1++)
             {
@@ -436,8 +434,7 @@ namespace DataFlowAnalyse
 
             for (int i = 1; i < listdata.Count; i++)
             {
-                Data tmpdata = new Data();
-                tmpdata = listdata[i];
+                Data tmpdata = listdata[i];
                 float f1;
                 if (DateTime.TryParse(tmpdata.DATA_TIME, out DateTime time1))
                 {
@@ -1075,7 +1072,7 @@ namespace DataFlowAnalyse
                 worksheet.Cells[1, 24] = cd.DATA_ESN;
                 // ITEM_NUM must equal the 24 columns written here and below, because it sizes the
                 // header range and the border range.
-                Excel.Range trange = worksheet.get_Range(worksheet.Cells[1, 1], (Excel.Range)worksheet.Cells[1, ITEM_NUM]);
+                Excel.Range trange = worksheet.get_Range(worksheet.Cells[1, 1], worksheet.Cells[1, ITEM_NUM]);
                 trange.Font.ColorIndex = 5;
                 trange.Font.Bold = true;
                 trange.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
@@ -1109,7 +1106,7 @@ namespace DataFlowAnalyse
                 worksheet.Cells[i + 1 + offset, 23] = m_listdata[i].DATA_TODAY;
                 worksheet.Cells[i + 1 + offset, 24] = m_listdata[i].DATA_ESN;
             }
-            Excel.Range range = (Excel.Range)worksheet.get_Range(worksheet.Cells[1, 1], worksheet.Cells[m_listdata.Count + offset, ITEM_NUM]);//对列进行设置 
+            Excel.Range range = worksheet.get_Range(worksheet.Cells[1, 1], worksheet.Cells[m_listdata.Count + offset, ITEM_NUM]);//对列进行设置 
             range.BorderAround(Excel.XlLineStyle.xlDash, Excel.XlBorderWeight.xlThin, Excel.XlColorIndex.xlColorIndexAutomatic, Missing.Value);
 
             range.Borders[Excel.XlBordersIndex.xlInsideHorizontal].ColorIndex = Excel.XlColorIndex.xlColorIndexAutomatic;
@@ -1213,9 +1210,9 @@ namespace DataFlowAnalyse
 
             for (int i = 1; i < lstView.Columns.Count; i++)
             {
-                worksheet.Cells[1, i] = lstView.Columns[i].Text.ToString();
+                worksheet.Cells[1, i] = lstView.Columns[i].Text;
             }
-            Excel.Range trange = worksheet.get_Range(worksheet.Cells[1, 1], (Excel.Range)worksheet.Cells[1, lstView.Columns.Count]);
+            Excel.Range trange = worksheet.get_Range(worksheet.Cells[1, 1], worksheet.Cells[1, lstView.Columns.Count]);
             trange.Font.ColorIndex = 5;
             trange.Font.Bold = true;
             trange.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
@@ -1257,7 +1254,7 @@ namespace DataFlowAnalyse
                     // The last column letter is computed as 'A' plus the data column count minus
                     // one. This only yields a valid name for single-letter columns, that is, up to
                     // 26 data columns. With 5 view columns, the range is A to D.
-                    range = worksheet.get_Range("A" + ((int)(curRecord + 2)).ToString(), ((char)(65 + (colcount - 2))).ToString() + ((int)(curRecord + PageSize + 1)).ToString());//指定数据要填入的位置，如A2：F6252
+                    range = worksheet.get_Range("A" + (curRecord + 2).ToString(), ((char)(65 + (colcount - 2))).ToString() + (curRecord + PageSize + 1).ToString());//指定数据要填入的位置，如A2：F6252
                     range.Value2 = strArray;
                     curRecord += PageSize;  //本次写入数据时，移过的记录个数，再进行下一次的写入
                 }
@@ -1270,7 +1267,7 @@ namespace DataFlowAnalyse
                 excelApp.Quit();
                 return 0;
             }
-             Excel.Range basicRange = (Excel.Range)worksheet.get_Range(worksheet.Cells[1, 1], worksheet.Cells[lstView.Items.Count + 1, lstView.Columns.Count - 1]);
+             Excel.Range basicRange = worksheet.get_Range(worksheet.Cells[1, 1], worksheet.Cells[lstView.Items.Count + 1, lstView.Columns.Count - 1]);
             basicRange.BorderAround(Excel.XlLineStyle.xlContinuous, Excel.XlBorderWeight.xlThin, Excel.XlColorIndex.xlColorIndexAutomatic, Missing.Value);
 
             basicRange.Borders[Excel.XlBordersIndex.xlInsideHorizontal].ColorIndex = Excel.XlColorIndex.xlColorIndexAutomatic;

@@ -268,7 +268,7 @@ namespace DataFlowAnalyse
         public static float ComputeYInterval(float YMin, float YMax,int splitnum)
         {
 
-            float YLargeVlue = (float)(YMax - YMin);
+            float YLargeVlue = YMax - YMin;
 
             // A flat series gets a tenth of its value as the step, or 0.1 when that value is zero;
             // otherwise the step is range / splitnum, e.g. 0 to 50 in 5 splits gives 10.
@@ -286,7 +286,7 @@ namespace DataFlowAnalyse
             }
             else
             {
-                return YLargeVlue / (float)(splitnum);
+                return YLargeVlue / splitnum;
             }  
         }
         //获取可以放大的倍数，很重要的方法，通过Y刻度集的最大数的绝对值，得到一个放大倍数LARGER
@@ -474,11 +474,9 @@ namespace DataFlowAnalyse
                 dataItem.SubItems.Add("");
             }
 
-            //遍历每个选项，因为有些字段名称可能不是在这个listView中，所以要nOvalue
+            //遍历每个选项，因为有些字段名称可能不是在这个listView中
             for (int i = 0; i < selitem.Count; i++)
             {
-                string nOvalue = cd.GetValueFromKey(selitem[i]);
-
                 index = GetIndexByKeyName(from, selitem[i], cd);
 
                 // Row 0 of from is treated as a header row and copied as the first row of to.
@@ -613,8 +611,6 @@ namespace DataFlowAnalyse
 
             for (int i = 0; i < charses.SelItems.Count; i++)
             {
-                string nOvalue = cd.GetValueFromKey(charses.SelItems[i].ItemName);
-
                 index = GetIndexByKeyName(from, charses.SelItems[i].ItemName, cd);
 
                 if (index >= 0)

@@ -169,7 +169,7 @@ namespace DataFlowAnalyse
 					y = rowTop;
 					// The instance is not stored, so everything this loop adds to the output comes
 					// from the Cell constructor.
-					Cell cell = new Cell(x, y, width, height, rowValues[i], g);
+					new Cell(x, y, width, height, rowValues[i], g);
 				}
 			}
 		}
