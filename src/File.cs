@@ -143,7 +143,7 @@ namespace DataFlowAnalyse
         /// <summary>
         /// Keeps only records whose running totals move the expected way from the last kept record.
         /// POS and EPOS must not fall, and NEG and ENEG must not rise. All comparisons go through
-        /// StaticMethod.Comparefloat with the argument 1000. Records with an unparsable time or
+        /// StaticMethod.Comparefloat with StaticMethod.LARGER. Records with an unparsable time or
         /// total are dropped. An empty or null list is left as it is.
         /// </summary>
         public void DeleteInvalidData()
@@ -211,7 +211,7 @@ namespace DataFlowAnalyse
                 {
                     continue;
                 }
-                if (StaticMethod.Comparefloat(f_fpos, f_fpos1, 1000) < 0)
+                if (StaticMethod.Comparefloat(f_fpos, f_fpos1, StaticMethod.LARGER) < 0)
                 {
                     continue;
                 }
@@ -219,7 +219,7 @@ namespace DataFlowAnalyse
                 {
                     continue;
                 }
-                if (StaticMethod.Comparefloat(f_fpos11, f_fpos3, 1000) < 0)
+                if (StaticMethod.Comparefloat(f_fpos11, f_fpos3, StaticMethod.LARGER) < 0)
                 {
                     continue;
                 }
@@ -228,7 +228,7 @@ namespace DataFlowAnalyse
                 {
                     continue;
                 }
-                if (StaticMethod.Comparefloat(f_fpos31, f_fpos2, 1000) > 0)
+                if (StaticMethod.Comparefloat(f_fpos31, f_fpos2, StaticMethod.LARGER) > 0)
                 {
                     continue;
                 }
@@ -236,7 +236,7 @@ namespace DataFlowAnalyse
                 {
                     continue;
                 }
-                if (StaticMethod.Comparefloat(f_fpos41, f_fpos4, 1000) > 0)
+                if (StaticMethod.Comparefloat(f_fpos41, f_fpos4, StaticMethod.LARGER) > 0)
                 {
                     continue;
                 }
@@ -459,12 +459,12 @@ namespace DataFlowAnalyse
 
                     // The >= and <= comparisons mean that ties move the reported time to the
                     // latest record with that value.
-                    if (StaticMethod.Comparefloat(f1 ,max_FLOW,1000)>=0)
+                    if (StaticMethod.Comparefloat(f1 ,max_FLOW, StaticMethod.LARGER)>=0)
                     {
                         max_FLOW = f1;
                         max_FLOW_time = tmpdata.DATA_TIME;
                     }
-                    if (StaticMethod.Comparefloat(f1, min_FLOW, 1000) <= 0)
+                    if (StaticMethod.Comparefloat(f1, min_FLOW, StaticMethod.LARGER) <= 0)
                     {
                         min_FLOW = f1;
                         min_FLOW_time = tmpdata.DATA_TIME;
@@ -475,12 +475,12 @@ namespace DataFlowAnalyse
                     //更多时间用在为文件数据均值，以及整个总计数值的计算更新
                     ave_EFR = ave_EFR + f1;
 
-                    if (StaticMethod.Comparefloat(f1, max_EFR, 1000) >= 0)
+                    if (StaticMethod.Comparefloat(f1, max_EFR, StaticMethod.LARGER) >= 0)
                     {
                         max_EFR = f1;
                         max_EFR_time = tmpdata.DATA_TIME;
                     }
-                    if (StaticMethod.Comparefloat(f1, min_EFR, 1000) <= 0)
+                    if (StaticMethod.Comparefloat(f1, min_EFR, StaticMethod.LARGER) <= 0)
                     {
                         min_EFR = f1;
                         min_EFR_time = tmpdata.DATA_TIME;

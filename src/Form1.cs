@@ -408,11 +408,11 @@ namespace DataFlowAnalyse
                     // An up limit of 0 means the field has no limits (fields without limits read 0).
                     if (ud.upvalue != 0 && float.TryParse(sub.Text, out float v))
                     {
-                        if (StaticMethod.Comparefloat(v, ud.upvalue, 1000) > 0)
+                        if (StaticMethod.Comparefloat(v, ud.upvalue, StaticMethod.LARGER) > 0)
                         {
                             sub.BackColor = bgColorUp;
                         }
-                        else if (StaticMethod.Comparefloat(v, ud.dnvalue, 1000) < 0)
+                        else if (StaticMethod.Comparefloat(v, ud.dnvalue, StaticMethod.LARGER) < 0)
                         {
                             sub.BackColor = bgColorDn;
                         }

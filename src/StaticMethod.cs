@@ -14,7 +14,7 @@ namespace DataFlowAnalyse
     public class StaticMethod
     {
         /// <summary>
-        /// Shared scale used by both GetYMax_MinValue overloads when comparing values.
+        /// Scale handed to Comparefloat when values are compared.
         /// </summary>
         public static int LARGER = 1000;
         /// <summary>
@@ -318,7 +318,7 @@ namespace DataFlowAnalyse
 
             // The minimum is lowered only when min and max agree to three decimals; splitnum / 2
             // is integer division, so 5 splits with interval 2 lower it by 4.
-            if (Comparefloat(YMaxValue, YMinValue, 1000) == 0)
+            if (Comparefloat(YMaxValue, YMinValue, LARGER) == 0)
             {
                 YMinValue -= (splitnum / 2) * interval;
             }
