@@ -223,125 +223,125 @@ namespace DataFlowAnalyse
         {
             // ITEM is filled field by field without new, so every field must be assigned before
             // Add. The entries are appended in this fixed order on every call.
-            ITEM s;
-            s.name = "DATA_TIME";
-            s.isSel = chkTime.Checked;
-            showSet.Add(s);
+            ITEM time;
+            time.name = "DATA_TIME";
+            time.isSel = chkTime.Checked;
+            showSet.Add(time);
 
-            ITEM m;
-            m.name = "DATA_SYS";
-            m.isSel = chkSYS.Checked;
-            showSet.Add(m);
+            ITEM sys;
+            sys.name = "DATA_SYS";
+            sys.isSel = chkSYS.Checked;
+            showSet.Add(sys);
 
-            ITEM n;
-            n.name = "DATA_CURWIND";
-            n.isSel = chkCurrWindow.Checked;
-            showSet.Add(n);
+            ITEM curwind;
+            curwind.name = "DATA_CURWIND";
+            curwind.isSel = chkCurrWindow.Checked;
+            showSet.Add(curwind);
 
-            ITEM i;
-            i.name = "DATA_SIGNAL_UP";
-            i.isSel = chkUP.Checked;
-            showSet.Add(i);
+            ITEM signalUp;
+            signalUp.name = "DATA_SIGNAL_UP";
+            signalUp.isSel = chkUP.Checked;
+            showSet.Add(signalUp);
 
-            ITEM j;
-            j.name = "DATA_SIGNAL_DN";
-            j.isSel = chkDN.Checked;
-            showSet.Add(j);
+            ITEM signalDn;
+            signalDn.name = "DATA_SIGNAL_DN";
+            signalDn.isSel = chkDN.Checked;
+            showSet.Add(signalDn);
 
-            ITEM k;
-            k.name = "DATA_SIGNAL_Q";
-            k.isSel = chkQ.Checked;
-            showSet.Add(k);
+            ITEM signalQ;
+            signalQ.name = "DATA_SIGNAL_Q";
+            signalQ.isSel = chkQ.Checked;
+            showSet.Add(signalQ);
 
-            ITEM l;
-            l.name = "DATA_FLOW";
-            l.isSel = chkFlow.Checked;
-            showSet.Add(l);
+            ITEM flow;
+            flow.name = "DATA_FLOW";
+            flow.isSel = chkFlow.Checked;
+            showSet.Add(flow);
 
-            ITEM o;
-            o.name = "DATA_VEL";
-            o.isSel = chkVEL.Checked;
-            showSet.Add(o);
+            ITEM vel;
+            vel.name = "DATA_VEL";
+            vel.isSel = chkVEL.Checked;
+            showSet.Add(vel);
 
-            ITEM p;
-            p.name = "DATA_NET";
-            p.isSel = chkNET.Checked;
-            showSet.Add(p);
+            ITEM net;
+            net.name = "DATA_NET";
+            net.isSel = chkNET.Checked;
+            showSet.Add(net);
 
-            ITEM socp;
-            socp.name = "DATA_POS";
-            socp.isSel = chkPOS.Checked;
-            showSet.Add(socp);
+            ITEM pos;
+            pos.name = "DATA_POS";
+            pos.isSel = chkPOS.Checked;
+            showSet.Add(pos);
 
-            ITEM q;
-            q.name = "DATA_NEG";
-            q.isSel = chkNEG.Checked;
-            showSet.Add(q);
+            ITEM neg;
+            neg.name = "DATA_NEG";
+            neg.isSel = chkNEG.Checked;
+            showSet.Add(neg);
 
-            ITEM r;
-            r.name = "DATA_EFR";
-            r.isSel = chkEFR.Checked;
-            showSet.Add(r);
+            ITEM efr;
+            efr.name = "DATA_EFR";
+            efr.isSel = chkEFR.Checked;
+            showSet.Add(efr);
 
-            ITEM u;
-            u.name = "DATA_ENET";
-            u.isSel = chkENET.Checked;
-            showSet.Add(u);
+            ITEM enet;
+            enet.name = "DATA_ENET";
+            enet.isSel = chkENET.Checked;
+            showSet.Add(enet);
 
-            ITEM w;
-            w.name = "DATA_EPOS";
-            w.isSel = chkEPOS.Checked;
-            showSet.Add(w);
+            ITEM epos;
+            epos.name = "DATA_EPOS";
+            epos.isSel = chkEPOS.Checked;
+            showSet.Add(epos);
 
-            ITEM x;
-            x.name = "DATA_ENEG";
-            x.isSel = chkENEG.Checked;
-            showSet.Add(x);
+            ITEM eneg;
+            eneg.name = "DATA_ENEG";
+            eneg.isSel = chkENEG.Checked;
+            showSet.Add(eneg);
 
-            ITEM y;
-            y.name = "DATA_FVEL";
-            y.isSel = chkFVEL.Checked;
-            showSet.Add(y);
+            ITEM fvel;
+            fvel.name = "DATA_FVEL";
+            fvel.isSel = chkFVEL.Checked;
+            showSet.Add(fvel);
 
-            ITEM t;
-            t.name = "DATA_T1";
-            t.isSel = chkT1.Checked;
-            showSet.Add(t);
+            ITEM t1;
+            t1.name = "DATA_T1";
+            t1.isSel = chkT1.Checked;
+            showSet.Add(t1);
 
-            ITEM z;
-            z.name = "DATA_T2";
-            z.isSel = chkT2.Checked;
-            showSet.Add(z);
+            ITEM t2;
+            t2.name = "DATA_T2";
+            t2.isSel = chkT2.Checked;
+            showSet.Add(t2);
 
-            ITEM s1;
-            s1.name = "DATA_AI3";
-            s1.isSel = chkAI3.Checked;
-            showSet.Add(s1);
+            ITEM ai3;
+            ai3.name = "DATA_AI3";
+            ai3.isSel = chkAI3.Checked;
+            showSet.Add(ai3);
 
-            ITEM s2;
-            s2.name = "DATA_AI4";
-            s2.isSel = chkAI4.Checked;
-            showSet.Add(s2);
+            ITEM ai4;
+            ai4.name = "DATA_AI4";
+            ai4.isSel = chkAI4.Checked;
+            showSet.Add(ai4);
 
-            ITEM s3;
-            s3.name = "DATA_AI5";
-            s3.isSel = chkAI5.Checked;
-            showSet.Add(s3);
+            ITEM ai5;
+            ai5.name = "DATA_AI5";
+            ai5.isSel = chkAI5.Checked;
+            showSet.Add(ai5);
 
-            ITEM s4;
-            s4.name = "DATA_TIM";
-            s4.isSel = chkTIM.Checked;
-            showSet.Add(s4);
+            ITEM tim;
+            tim.name = "DATA_TIM";
+            tim.isSel = chkTIM.Checked;
+            showSet.Add(tim);
 
-            ITEM s5;
-            s5.name = "DATA_TODAY";
-            s5.isSel = chkTODAY.Checked;
-            showSet.Add(s5);
+            ITEM today;
+            today.name = "DATA_TODAY";
+            today.isSel = chkTODAY.Checked;
+            showSet.Add(today);
 
-            ITEM s6;
-            s6.name = "DATA_ESN";
-            s6.isSel = chkESN.Checked;
-            showSet.Add(s6);
+            ITEM esn;
+            esn.name = "DATA_ESN";
+            esn.isSel = chkESN.Checked;
+            showSet.Add(esn);
 
             //时间
             timeinvalid = chkTimeInvalid.Checked;
