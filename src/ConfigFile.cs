@@ -1069,14 +1069,14 @@ namespace DataFlowAnalyse
             string configfile = EXE_PATH + "\\Config\\" + CONFIG_FILE_NAME;
             StringBuilder sb = new StringBuilder(256);
 
-            string lngid = "";
+            string lngnameser = "";
             // A 256-character buffer limits the name list to 255 characters.
             GetPrivateProfileString(LNGID, "LNGNAMESER", "", sb, (uint)sb.Capacity, configfile);// READ POSITION
             if (sb.ToString() != "")
             {
-                lngid = sb.ToString();
+                lngnameser = sb.ToString();
             }
-            return lngid;
+            return lngnameser;
         }
 
         //输入ITEM KEY 返回 value

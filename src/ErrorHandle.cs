@@ -119,7 +119,7 @@ namespace DataFlowAnalyse
 		/// </summary>
 		public bool WriteLog(string info, Level lv)
 		{
-			bool flag = false;
+			bool failed = false;
 			try
 			{
 				// An unset or invalid path makes the file call throw; that lands in the catch
@@ -150,9 +150,9 @@ namespace DataFlowAnalyse
 			catch (Exception exception)
 			{
 				Console.WriteLine(exception.ToString());
-				flag = true;
+				failed = true;
 			}
-			return flag;
+			return failed;
 		}
 	}
 }

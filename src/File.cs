@@ -148,110 +148,110 @@ namespace DataFlowAnalyse
         /// </summary>
         public void DeleteInvalidData()
         {
-            List<Data> listdata1 = new List<Data>();
+            List<Data> validlist = new List<Data>();
             if (m_listdata == null || m_listdata.Count==0)
             {
                 return;
             }
             //先找第一个有效数据
-            float f_fpos1 = 0;
-            float f_fpos2 = 0;
-            float f_fpos3 = 0;
-            float f_fpos4 = 0;
-            int i1 = 0;
+            float lastpos = 0;
+            float lastneg = 0;
+            float lastepos = 0;
+            float lasteneg = 0;
+            int first = 0;
 
-            i1 = 0;
-            for (; i1 < m_listdata.Count; i1++)
+            first = 0;
+            for (; first < m_listdata.Count; first++)
             {
-                if (DateTime.TryParse(m_listdata[i1].DATA_TIME, out DateTime tmpDataTime) == false)
+                if (DateTime.TryParse(m_listdata[first].DATA_TIME, out DateTime tmpDataTime) == false)
                 {
                     continue;
                 }
-                if (float.TryParse(m_listdata[i1].DATA_POS, out f_fpos1) == false)
+                if (float.TryParse(m_listdata[first].DATA_POS, out lastpos) == false)
                 {
                     continue;
                 }
-                if (float.TryParse(m_listdata[i1].DATA_EPOS, out f_fpos3) == false)
+                if (float.TryParse(m_listdata[first].DATA_EPOS, out lastepos) == false)
                 {
                     continue;
                 }
-                if (float.TryParse(m_listdata[i1].DATA_NEG, out f_fpos2) == false)
+                if (float.TryParse(m_listdata[first].DATA_NEG, out lastneg) == false)
                 {
                     continue;
                 }
-                if (float.TryParse(m_listdata[i1].DATA_ENEG, out f_fpos4) == false)
+                if (float.TryParse(m_listdata[first].DATA_ENEG, out lasteneg) == false)
                 {
                     continue;
                 }
                 break;
             }
-            // If no record qualifies, i1 equals Count, and the list below ends up empty.
-            if (i1 < m_listdata.Count)
+            // If no record qualifies, first equals Count, and the list below ends up empty.
+            if (first < m_listdata.Count)
             {
-                Data tmpData1 = new Data();
-                m_listdata[i1].Copyto(ref tmpData1);
-                listdata1.Add(tmpData1);
+                Data tmpData = new Data();
+                m_listdata[first].Copyto(ref tmpData);
+                validlist.Add(tmpData);
             }
 
             // Each kept record becomes the new reference, so a single spike is compared against
             // its neighbours and not against the first record. For example, with POS values 10,
             // 50, 12, 60, the reference becomes 50 after the second record, so 12 is dropped and
             // 60 is kept.
-            for (int i = i1 + 1; i < m_listdata.Count; i++)
+            for (int i = first + 1; i < m_listdata.Count; i++)
             {
                 if (DateTime.TryParse(m_listdata[i].DATA_TIME, out DateTime tmpDataTime) == false)
                 {
                     continue;
                 }
-                float f_fpos;
-                float f_fpos11;
-                float f_fpos31;
-                float f_fpos41;
-                if (float.TryParse(m_listdata[i].DATA_POS, out f_fpos) == false)
+                float pos;
+                float epos;
+                float neg;
+                float eneg;
+                if (float.TryParse(m_listdata[i].DATA_POS, out pos) == false)
                 {
                     continue;
                 }
-                if (StaticMethod.Comparefloat(f_fpos, f_fpos1, StaticMethod.LARGER) < 0)
+                if (StaticMethod.Comparefloat(pos, lastpos, StaticMethod.LARGER) < 0)
                 {
                     continue;
                 }
-                if (float.TryParse(m_listdata[i].DATA_EPOS, out f_fpos11) == false)
+                if (float.TryParse(m_listdata[i].DATA_EPOS, out epos) == false)
                 {
                     continue;
                 }
-                if (StaticMethod.Comparefloat(f_fpos11, f_fpos3, StaticMethod.LARGER) < 0)
+                if (StaticMethod.Comparefloat(epos, lastepos, StaticMethod.LARGER) < 0)
                 {
                     continue;
                 }
 
-                if (float.TryParse(m_listdata[i].DATA_NEG, out f_fpos31) == false)
+                if (float.TryParse(m_listdata[i].DATA_NEG, out neg) == false)
                 {
                     continue;
                 }
-                if (StaticMethod.Comparefloat(f_fpos31, f_fpos2, StaticMethod.LARGER) > 0)
+                if (StaticMethod.Comparefloat(neg, lastneg, StaticMethod.LARGER) > 0)
                 {
                     continue;
                 }
-                if (float.TryParse(m_listdata[i].DATA_ENEG, out f_fpos41) == false)
+                if (float.TryParse(m_listdata[i].DATA_ENEG, out eneg) == false)
                 {
                     continue;
                 }
-                if (StaticMethod.Comparefloat(f_fpos41, f_fpos4, StaticMethod.LARGER) > 0)
+                if (StaticMethod.Comparefloat(eneg, lasteneg, StaticMethod.LARGER) > 0)
                 {
                     continue;
                 }
                 Data tmpData = new Data();
                 m_listdata[i].Copyto(ref tmpData);
-                listdata1.Add(tmpData);
+                validlist.Add(tmpData);
                 // The reference is updated only after every check has passed, so a rejected record
                 // never moves it.
-                f_fpos1 = f_fpos;
-                f_fpos2 = f_fpos31;
-                f_fpos3 = f_fpos11;
-                f_fpos4 = f_fpos41;
+                lastpos = pos;
+                lastneg = neg;
+                lastepos = epos;
+                lasteneg = eneg;
             }
             // The list is replaced with copies made by Copyto, not with the original Data objects.
-            m_listdata = listdata1;
+            m_listdata = validlist;
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace DataFlowAnalyse
         /// </summary>
         public List<Data> FilterData(int interval, ConditionType filtertype,DateTime begintime,DateTime endtime,List<Data> lisdata)
         {
-            List<Data> listdata1 = new List<Data>();
+            List<Data> samplelist = new List<Data>();
             if (lisdata == null || lisdata.Count==0)
             {
                 return null;
@@ -272,13 +272,13 @@ namespace DataFlowAnalyse
             {
                 return null;
             }
-            int i1 = 0;
+            int first = 0;
             DateTime curdatatime = DateTime.Parse(lisdata[0].DATA_TIME);
             DateTime predatatime = DateTime.Now;
-            i1 = 0;
-            for (; i1 < lisdata.Count; i1++)
+            first = 0;
+            for (; first < lisdata.Count; first++)
             {
-                curdatatime = DateTime.Parse(lisdata[i1].DATA_TIME);
+                curdatatime = DateTime.Parse(lisdata[first].DATA_TIME);
                 if (curdatatime.CompareTo(begintime )>=0)
                 {
                     break;
@@ -289,14 +289,14 @@ namespace DataFlowAnalyse
             // begintime. With records every 30 seconds from 10:00:00 and a step of one minute, the
             // first boundary is 10:01:00, and the record kept there is the one at 10:00:30.
             predatatime = StaticMethod.TimeAddAccordingUnit(curdatatime, interval, filtertype );
-            for (i = i1; i < lisdata.Count; i++)
+            for (i = first; i < lisdata.Count; i++)
             {
                 curdatatime = DateTime.Parse(lisdata[i].DATA_TIME);
                 // A gap longer than one step crosses only one boundary per record, because
                 // predatatime advances a single step each time it is hit.
                 if (curdatatime.CompareTo(predatatime) >= 0)
                 {
-                    listdata1.Add(lisdata[i-1]);
+                    samplelist.Add(lisdata[i-1]);
                     predatatime = StaticMethod.TimeAddAccordingUnit(predatatime, interval, filtertype);
                     // The record before the boundary is added before this test, so the last sample
                     // kept may lie past endtime.
@@ -306,7 +306,7 @@ namespace DataFlowAnalyse
                     }
                 }
             }
-            return listdata1;
+            return samplelist;
         }
 
         /// <summary>
@@ -435,7 +435,7 @@ namespace DataFlowAnalyse
             for (int i = 1; i < listdata.Count; i++)
             {
                 Data tmpdata = listdata[i];
-                float f1;
+                float value;
                 if (DateTime.TryParse(tmpdata.DATA_TIME, out DateTime time1))
                 {
                     // The begin and end times are compared as strings, not as DateTime values.
@@ -452,37 +452,37 @@ namespace DataFlowAnalyse
                 }
                 // Values that do not parse are skipped for min, max and sum but are still counted
                 // in the divisor below.
-                if (float.TryParse(tmpdata.DATA_FLOW,out f1))
+                if (float.TryParse(tmpdata.DATA_FLOW,out value))
                 {
                     //更多时间用在为文件数据均值，以及整个总计数值的计算更新
-                    ave_FLOW = ave_FLOW + f1;
+                    ave_FLOW = ave_FLOW + value;
 
                     // The >= and <= comparisons mean that ties move the reported time to the
                     // latest record with that value.
-                    if (StaticMethod.Comparefloat(f1 ,max_FLOW, StaticMethod.LARGER)>=0)
+                    if (StaticMethod.Comparefloat(value ,max_FLOW, StaticMethod.LARGER)>=0)
                     {
-                        max_FLOW = f1;
+                        max_FLOW = value;
                         max_FLOW_time = tmpdata.DATA_TIME;
                     }
-                    if (StaticMethod.Comparefloat(f1, min_FLOW, StaticMethod.LARGER) <= 0)
+                    if (StaticMethod.Comparefloat(value, min_FLOW, StaticMethod.LARGER) <= 0)
                     {
-                        min_FLOW = f1;
+                        min_FLOW = value;
                         min_FLOW_time = tmpdata.DATA_TIME;
                     }
                 }
-                if (float.TryParse(tmpdata.DATA_EFR, out f1))
+                if (float.TryParse(tmpdata.DATA_EFR, out value))
                 {
                     //更多时间用在为文件数据均值，以及整个总计数值的计算更新
-                    ave_EFR = ave_EFR + f1;
+                    ave_EFR = ave_EFR + value;
 
-                    if (StaticMethod.Comparefloat(f1, max_EFR, StaticMethod.LARGER) >= 0)
+                    if (StaticMethod.Comparefloat(value, max_EFR, StaticMethod.LARGER) >= 0)
                     {
-                        max_EFR = f1;
+                        max_EFR = value;
                         max_EFR_time = tmpdata.DATA_TIME;
                     }
-                    if (StaticMethod.Comparefloat(f1, min_EFR, StaticMethod.LARGER) <= 0)
+                    if (StaticMethod.Comparefloat(value, min_EFR, StaticMethod.LARGER) <= 0)
                     {
-                        min_EFR = f1;
+                        min_EFR = value;
                         min_EFR_time = tmpdata.DATA_TIME;
                     }
                 }
@@ -507,7 +507,7 @@ namespace DataFlowAnalyse
             string[] data = strall.Split(spt);
             Data tmpdata = new Data();
             tmpdata.DATA_CURWIND = "";
-            int num = 0;
+            int curwindlines = 0;
             ave_EFR = 0;
             ave_FLOW = 0;
             process = new processbar();
@@ -532,7 +532,7 @@ namespace DataFlowAnalyse
                             m_listdata.Add(tmpdata);
                         }
                         tmpdata = new Data();
-                        num = 0;
+                        curwindlines = 0;
                         continue;
                     }
                     string datapart = data[i].Replace('\r', ' ');
@@ -657,9 +657,9 @@ namespace DataFlowAnalyse
                     }
                     else
                     {
-                        num = num + 1;
+                        curwindlines = curwindlines + 1;
                         tmpdata.DATA_CURWIND = tmpdata.DATA_CURWIND + datapart;
-                        if (1 == num)
+                        if (1 == curwindlines)
                         {
                             tmpdata.DATA_CURWIND = tmpdata.DATA_CURWIND + "\r\n";
                         }

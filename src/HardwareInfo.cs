@@ -20,26 +20,26 @@ namespace DataFlowAnalyse
 
         public static Hashtable getInfo(string key)
         {
-            Hashtable hashtable1 = new Hashtable();
+            Hashtable info = new Hashtable();
             // key is a WMI class name placed directly into the WQL query text.
             using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from " + key))
             using (ManagementObjectCollection objs = searcher.Get())
             {
-                foreach (ManagementObject obj2 in objs)
+                foreach (ManagementObject obj in objs)
                 {
-                    PropertyDataCollection.PropertyDataEnumerator enumerator = obj2.Properties.GetEnumerator();
+                    PropertyDataCollection.PropertyDataEnumerator enumerator = obj.Properties.GetEnumerator();
                     while (enumerator.MoveNext())
                     {
                         // When the class has several instances, the first instance's value for
                         // each property name is kept and later ones are ignored.
-                        if (!hashtable1.ContainsKey(enumerator.Current.Name))
+                        if (!info.ContainsKey(enumerator.Current.Name))
                         {
-                            hashtable1.Add(enumerator.Current.Name, enumerator.Current.Value);
+                            info.Add(enumerator.Current.Name, enumerator.Current.Value);
                         }
                     }
                 }
             }
-            return hashtable1;
+            return info;
         }
 
         public static string GetSpceValue(Hashtable myList, string key)

@@ -134,14 +134,14 @@ namespace DataFlowAnalyse
 			int height = 0, width = 0, y = 0, x = 0;
 			 // LASTPOINT keeps BeginX as its x. With no rows, its y is left unchanged.
 			 LASTPOINT.X = this.beginx;
-			for (var value = 0; value < this.tablevalue.Count; value++)
+			for (var row = 0; row < this.tablevalue.Count; row++)
 			{
 				var rowLeft = this.beginx;
 				// Rows stack with no gap: with BeginY 100 and FixedHeight 15, row 3 starts at 100
 				// + 3 * 15 = 145.
-				var rowTop = this.beginy + (value * this.fixedheight);
+				var rowTop = this.beginy + (row * this.fixedheight);
 				height = this.fixedheight;width = this.fixedwidth;
-				List<string> rowValues = this.tablevalue[value];
+				List<string> rowValues = this.tablevalue[row];
 				// Overwritten for each row, so only the last row's value remains: its top plus two
 				// row heights, one row height below its bottom edge.
 				LASTPOINT.Y = rowTop + (this.fixedheight * 2);

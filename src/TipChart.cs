@@ -39,17 +39,17 @@ namespace DataFlowAnalyse
           int yindex = 0;
 
           // Number of groups, rounded up. Example: 10 values with interval 3 give 4 groups.
-          int boo = YValue.Count / XValueInterval;
+          int groupCount = YValue.Count / XValueInterval;
           if (YValue.Count % XValueInterval != 0)
           {
-              boo++;
+              groupCount++;
           }
 
 
           // Each bar is about a third of the x spacing, so there is a gap between bars.
           Width = (int)(Interval * 0.33);
           int preindex = 0;
-          for (int p = 1; p < boo + 1; p++)
+          for (int p = 1; p < groupCount + 1; p++)
           {
               // Stops once the last sample has been used, so a final short group is not drawn a
               // second time.
