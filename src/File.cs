@@ -783,9 +783,9 @@ namespace DataFlowAnalyse
             try
             {
                 // Exceptions from reading or parsing are written to the console and give -1.
-                Encoding utf8 = StaticMethod.GetEncoding(filename, Encoding.GetEncoding(cd.ENCODING));
+                Encoding encoding = StaticMethod.GetEncoding(filename, Encoding.GetEncoding(cd.ENCODING));
                 System.IO.FileStream dataIn = System.IO.File.OpenRead(filename);
-                System.IO.StreamReader  myStreamReader = new System.IO.StreamReader(dataIn, utf8);
+                System.IO.StreamReader  myStreamReader = new System.IO.StreamReader(dataIn, encoding);
                 string all_data = myStreamReader.ReadToEnd();
                 myStreamReader.Close();
                 dataIn.Close();
